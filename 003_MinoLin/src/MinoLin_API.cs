@@ -625,6 +625,30 @@ namespace MinoLin
 
         /// <summary>
         /// 2.   无符号整型数值的解析
+        /// 2.0  无符号8位整型数_输入数据流顺序
+        /// 用途：无符号8位整型数，输入数据流顺序（返回：0~255）
+        /// 时间：马年腊月初二
+        /// </summary>
+        /// <param name="ArrayData"></param>
+        /// <returns></returns>
+        public static byte GetGalralix_Int8_ByOrder_UnSigned(byte[] ArrayData, ref bool Result, byte[] ArrayOrder)
+        {
+            // Like the signed 8-bit decoder: a single byte only, and ArrayOrder is not used.
+            if (ArrayData.Length != 1)
+            {
+                Result = false;
+                return 0;
+            }
+
+            byte ret = ArrayData[0];
+
+            Result = true;
+
+            return ret;
+        }
+
+        /// <summary>
+        /// 2.   无符号整型数值的解析
         /// 2.1  无符号16位整型数
         /// 2.1.1 无符号16位整型数_输入数据流顺序_AB
         /// 用途：无符号16位整型数，输入数据流顺序（返回：0~65535）
@@ -942,6 +966,63 @@ namespace MinoLin
 
                 ret = ret + System.BitConverter.ToChar(byteSingleASCII, 0);
             }
+            Result = true;
+            return ret;
+        }
+
+        /// <summary>
+        /// 3.1 BCD 数据类型
+        /// 用途：将BCD码字节数组拆分为十进制数字数组（每字节两位，高半字节在前）
+        /// 时间：马年腊月初二
+        /// </summary>
+        /// <param name="ArrayData"></param>
+        /// <returns></returns>
+        public static int[] GetGalralix_ArrayOfBCD(byte[] ArrayData, ref bool Result)
+        {
+            // One digit per element, so joining the digits gives the BCD text. For example,
+            // {0x20, 0x05} gives {2,0,0,5}. A nibble above 9 is not BCD and sets Result false.
+            int iArrayLength = ArrayData.Length;
+            if (iArrayLength <= 0)
+            {
+                Result = false;
+                return new int[0];
+            }
+
+            int[] ret = new int[iArrayLength * 2];
+            for (int i = 0; i < iArrayLength; i++)
+            {
+                ret[i * 2] = ArrayData[i] >> 4;
+                ret[i * 2 + 1] = ArrayData[i] & 0x0F;
+                if (ret[i * 2] > 9 || ret[i * 2 + 1] > 9)
+                {
+                    Result = false;
+                    return new int[0];
+                }
+            }
+
+            Result = true;
+            return ret;
+        }
+
+        /// <summary>
+        /// 3.2 字节数组数据类型
+        /// 用途：按原始字节数组返回（复制一份）
+        /// 时间：马年腊月初二
+        /// </summary>
+        /// <param name="ArrayData"></param>
+        /// <returns></returns>
+        public static byte[] GetGalralix_ArrayOfBytePower(byte[] ArrayData, ref bool Result)
+        {
+            // An empty array gives an empty copy with Result false, as in the ASCII decoder.
+            byte[] ret = new byte[ArrayData.Length];
+            if (ArrayData.Length <= 0)
+            {
+                Result = false;
+                return ret;
+            }
+
+            Array.Copy(ArrayData, ret, ArrayData.Length);
+
             Result = true;
             return ret;
         }
@@ -1382,6 +1463,106 @@ namespace MinoLin
             }
 
             return Value;
+        }
+
+        /// <summary>
+        /// 十六进制字符串转化成字节数组
+        /// 用途：每两个十六进制字符为一个字节，如"0AFF"转为{0x0A, 0xFF}（空格忽略）
+        /// 时间：马年腊月初二
+        /// </summary>
+        /// <param name="DataStr"></param>
+        /// <returns></returns>
+        public static byte[] ConvertStrDataToArray(string DataStr, ref bool Result)
+        {
+            // "" gives an empty array with Result true (a hex record with no data). On failure
+            // an empty array is returned, never null, with Result false.
+            string ThsDataStr = DataStr.Replace(" ", "");
+            if (ThsDataStr.Length % 2 != 0)
+            {
+                Result = false;
+                return new byte[0];
+            }
+
+            try
+            {
+                byte[] ret = new byte[ThsDataStr.Length / 2];
+                for (int i = 0; i < ret.Length; i++)
+                {
+                    ret[i] = Convert.ToByte(ThsDataStr.Substring(i * 2, 2), 16);
+                }
+
+                Result = true;
+                return ret;
+            }
+            catch (Exception)
+            {
+                Result = false;
+                return new byte[0];
+            }
+        }
+
+        /// <summary>
+        /// ASCII字符串转化成字节数组
+        /// 用途：每个字符转为同码值的一个字节（GetGalralix_StringFromASCII 的逆过程）
+        /// 时间：马年腊月初二
+        /// </summary>
+        /// <param name="DataStr"></param>
+        /// <returns></returns>
+        public static byte[] GetArrayASCII_FromString(string DataStr, ref bool Result)
+        {
+            // An empty string, or a char above 0xFF, sets Result false.
+            if (DataStr.Length <= 0)
+            {
+                Result = false;
+                return new byte[0];
+            }
+
+            byte[] ret = new byte[DataStr.Length];
+            for (int i = 0; i < DataStr.Length; i++)
+            {
+                if (DataStr[i] > 0xFF)
+                {
+                    Result = false;
+                    return new byte[0];
+                }
+                ret[i] = (byte)DataStr[i];
+            }
+
+            Result = true;
+            return ret;
+        }
+
+        /// <summary>
+        /// BCD字符串转化成字节数组
+        /// 用途：每两个十进制数字压缩为一个字节，如"2005"转为{0x20, 0x05}（GetGalralix_ArrayOfBCD 的逆过程）
+        /// 时间：马年腊月初二
+        /// </summary>
+        /// <param name="DataStr"></param>
+        /// <returns></returns>
+        public static byte[] GetArrayBCD_FromString(string DataStr, ref bool Result)
+        {
+            // An empty string, an odd number of digits or a non-digit sets Result false.
+            if (DataStr.Length <= 0 || DataStr.Length % 2 != 0)
+            {
+                Result = false;
+                return new byte[0];
+            }
+
+            byte[] ret = new byte[DataStr.Length / 2];
+            for (int i = 0; i < ret.Length; i++)
+            {
+                char cHigh = DataStr[i * 2];
+                char cLow = DataStr[i * 2 + 1];
+                if (cHigh < '0' || cHigh > '9' || cLow < '0' || cLow > '9')
+                {
+                    Result = false;
+                    return new byte[0];
+                }
+                ret[i] = (byte)(((cHigh - '0') << 4) | (cLow - '0'));
+            }
+
+            Result = true;
+            return ret;
         }
 
         /// <summary>
