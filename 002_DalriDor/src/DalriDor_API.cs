@@ -445,6 +445,26 @@ namespace DalriDor
             // The exception flag set by the two-argument overload is discarded here.
             return ConvertDataStr2AsciiArray(DataStr, ref IsHasDataException);
         }
+        /// <summary>
+        /// Each character gives one byte with its ASCII code: "A1" gives {0x41, 0x31}. Result is
+        /// true on success; a character above 0x7F sets it false and gives an empty array.
+        /// </summary>
+        public static byte[] ConvertDataStr2AsciiArray(String DataStr, ref bool Result)
+        {
+            byte[] ArrayReturn = new byte[DataStr.Length];
+            for (int i = 0; i < DataStr.Length; i++)
+            {
+                if (DataStr[i] > 0x7F)
+                {
+                    Result = false;
+                    return new byte[0];
+                }
+                ArrayReturn[i] = (byte)DataStr[i];
+            }
+
+            Result = true;
+            return ArrayReturn;
+        }
 
         /// <summary>
         /// Default is the system ANSI code page, so its bytes depend on the machine. GetBytes on
@@ -494,6 +514,67 @@ namespace DalriDor
         {
             bool IsHasDataException = false;
             return ConvertHexStr2BCDArray(DataStr, ref IsHasDataException);
+        }
+
+        /// <summary>
+        /// 16进制字符串 -> 字节数组（_H：每两个字符一个字节，高半字节在前）
+        /// Spaces are ignored: "AA55 01" gives {0xAA, 0x55, 0x01}. Result is true on success; an
+        /// odd digit count or a non-hex character sets it false and gives an empty array.
+        /// </summary>
+        public static byte[] ConvertHexStr2HexArray_H(String DataStr, ref bool Result)
+        {
+            String HexStr = DataStr.Replace(" ", "");
+            if (HexStr.Length % 2 != 0 || !IsHexStr(HexStr))
+            {
+                Result = false;
+                return new byte[0];
+            }
+
+            byte[] ArrayReturn = new byte[HexStr.Length / 2];
+            for (int i = 0; i < ArrayReturn.Length; i++)
+            {
+                ArrayReturn[i] = Convert.ToByte(HexStr.Substring(i * 2, 2), 16);
+            }
+
+            Result = true;
+            return ArrayReturn;
+        }
+
+        /// <summary>
+        /// BCD码字符串 -> 字节数组：每两个十进制数字一个字节，如"2005"转为{0x20, 0x05}
+        /// Spaces are ignored. Result is false, with an empty array, for an odd digit count or a
+        /// character other than 0-9.
+        /// </summary>
+        public static byte[] ConvertHexStr2BCDArray(String DataStr, ref bool Result)
+        {
+            String BCDStr = DataStr.Replace(" ", "");
+            for (int i = 0; i < BCDStr.Length; i++)
+            {
+                if (BCDStr[i] < '0' || BCDStr[i] > '9')
+                {
+                    Result = false;
+                    return new byte[0];
+                }
+            }
+
+            return ConvertHexStr2HexArray_H(BCDStr, ref Result);
+        }
+
+        /// <summary>
+        /// 16进制字符串 -> ASCII字符串，不可见字符显示为"."
+        /// "41420D" gives "AB.". Text that is not whole hex bytes gives "".
+        /// </summary>
+        public static String ConvertHexStr2AsciiStr(String DataStr)
+        {
+            bool IsOK = false;
+            byte[] ArrayData = ConvertHexStr2HexArray_H(DataStr, ref IsOK);
+            char[] ArrayChar = new char[ArrayData.Length];
+            for (int i = 0; i < ArrayData.Length; i++)
+            {
+                ArrayChar[i] = (ArrayData[i] >= 0x20 && ArrayData[i] <= 0x7E) ? (char)ArrayData[i] : '.';
+            }
+
+            return new String(ArrayChar);
         }
 
         public static String ConvertHexArray2EncodeStr(byte[] ArrayData, int EncodeType)
@@ -1798,6 +1879,179 @@ namespace DalriDor
         }
 
         /// <summary>
+        /// Int/UInt32 的公共检测：DataStr 去空格后按 FromBase (2/8/10/16) 解析，需在 [Min, Max] 内
+        /// (两端都含)。Max 为 long.MaxValue 时只检查下限。ErrorStr 成功时为 ""。
+        /// </summary>
+        private static bool IsDataValid_Number(String DataStr, bool IsUInt32, long Min, long Max, String ValueName, int FromBase, ref String ErrorStr)
+        {
+            long DataValue;
+            ErrorStr = "";
+            try
+            {
+                DataValue = IsUInt32 ? Convert.ToUInt32(DataStr.Trim(), FromBase) : Convert.ToInt32(DataStr.Trim(), FromBase);
+            }
+            catch (Exception e)
+            {
+                //use to check the process
+                Debug.WriteLine("\r\nError：" + e.ToString() + "\r\n");
+                ErrorStr = String.Format("数据输入错误：{0}", ValueName);
+                return false;
+            }
+
+            if (DataValue >= Min && DataValue <= Max)
+            {
+                return true;
+            }
+            ErrorStr = String.Format("数据输入错误：{0}", ValueName) + ((Max == long.MaxValue) ?
+                String.Format("不能小于：{0}", Min) : String.Format("数据范围：[{0} ～ {1}]", Min, Max));
+            return false;
+        }
+
+        public static bool IsDataValid_Int(String DataStr, int Min, int Max, String ValueName, int FromBase, ref String ErrorStr)
+        {
+            return IsDataValid_Number(DataStr, false, Min, Max, ValueName, FromBase, ref ErrorStr);
+        }
+
+        public static bool IsDataValid_Int(String DataStr, int Min, String ValueName, int FromBase, ref String ErrorStr)
+        {
+            return IsDataValid_Number(DataStr, false, Min, long.MaxValue, ValueName, FromBase, ref ErrorStr);
+        }
+
+        public static bool IsDataValid_Int(String DataStr, String ValueName, int FromBase, ref String ErrorStr)
+        {
+            return IsDataValid_Number(DataStr, false, long.MinValue, long.MaxValue, ValueName, FromBase, ref ErrorStr);
+        }
+
+        public static bool IsDataValid_UInt32(String DataStr, int Min, int Max, String ValueName, int FromBase, ref String ErrorStr)
+        {
+            return IsDataValid_Number(DataStr, true, Min, Max, ValueName, FromBase, ref ErrorStr);
+        }
+
+        public static bool IsDataValid_UInt32(String DataStr, int Min, String ValueName, int FromBase, ref String ErrorStr)
+        {
+            return IsDataValid_Number(DataStr, true, Min, long.MaxValue, ValueName, FromBase, ref ErrorStr);
+        }
+
+        public static bool IsDataValid_UInt32(String DataStr, String ValueName, int FromBase, ref String ErrorStr)
+        {
+            return IsDataValid_Number(DataStr, true, long.MinValue, long.MaxValue, ValueName, FromBase, ref ErrorStr);
+        }
+
+        // 错误提示放在 ShowMsgControl 上
+        public static bool IsDataValid_Int(ErrorProvider EProvider, String DataStr, int Min, int Max, String ValueName, int FromBase, Control ShowMsgControl)
+        {
+            String ErrorStr = "";
+            if (IsDataValid_Int(DataStr, Min, Max, ValueName, FromBase, ref ErrorStr))
+            {
+                return true;
+            }
+            SetError(EProvider, ShowMsgControl, ErrorStr);
+            return false;
+        }
+
+        public static bool IsDataValid_Int(ErrorProvider EProvider, String DataStr, int Min, String ValueName, int FromBase, Control ShowMsgControl)
+        {
+            String ErrorStr = "";
+            if (IsDataValid_Int(DataStr, Min, ValueName, FromBase, ref ErrorStr))
+            {
+                return true;
+            }
+            SetError(EProvider, ShowMsgControl, ErrorStr);
+            return false;
+        }
+
+        public static bool IsDataValid_Int(ErrorProvider EProvider, String DataStr, String ValueName, int FromBase, Control ShowMsgControl)
+        {
+            String ErrorStr = "";
+            if (IsDataValid_Int(DataStr, ValueName, FromBase, ref ErrorStr))
+            {
+                return true;
+            }
+            SetError(EProvider, ShowMsgControl, ErrorStr);
+            return false;
+        }
+
+        public static bool IsDataValid_UInt32(ErrorProvider EProvider, String DataStr, int Min, int Max, String ValueName, int FromBase, Control ShowMsgControl)
+        {
+            String ErrorStr = "";
+            if (IsDataValid_UInt32(DataStr, Min, Max, ValueName, FromBase, ref ErrorStr))
+            {
+                return true;
+            }
+            SetError(EProvider, ShowMsgControl, ErrorStr);
+            return false;
+        }
+
+        public static bool IsDataValid_UInt32(ErrorProvider EProvider, String DataStr, int Min, String ValueName, int FromBase, Control ShowMsgControl)
+        {
+            String ErrorStr = "";
+            if (IsDataValid_UInt32(DataStr, Min, ValueName, FromBase, ref ErrorStr))
+            {
+                return true;
+            }
+            SetError(EProvider, ShowMsgControl, ErrorStr);
+            return false;
+        }
+
+        public static bool IsDataValid_UInt32(ErrorProvider EProvider, String DataStr, String ValueName, int FromBase, Control ShowMsgControl)
+        {
+            String ErrorStr = "";
+            if (IsDataValid_UInt32(DataStr, ValueName, FromBase, ref ErrorStr))
+            {
+                return true;
+            }
+            SetError(EProvider, ShowMsgControl, ErrorStr);
+            return false;
+        }
+
+        // 检测整型数据是否有效：在 [Min1, Max1] 或 [Min2, Max2] 内即有效
+        public static bool IsDataValid_Int(ErrorProvider EProvider, TextBox TextBoxParam, int Min1, int Max1, int Min2, int Max2, String ValueName, int FromBase)
+        {
+            String ErrorStr = "";
+            if (IsDataValid_Int(TextBoxParam.Text, Min1, Max1, ValueName, FromBase, ref ErrorStr)
+                || IsDataValid_Int(TextBoxParam.Text, Min2, Max2, ValueName, FromBase, ref ErrorStr))
+            {
+                return true;
+            }
+            SetError(EProvider, TextBoxParam, String.Format("数据输入错误：{0}", ValueName)
+                + String.Format("数据范围：[{0} ～ {1}] 或 [{2} ～ {3}]", Min1, Max1, Min2, Max2));
+            return false;
+        }
+
+        public static bool IsDataValid_Int(ErrorProvider EProvider, TextBox TextBoxParam, int Min, int Max, String ValueName, int FromBase)
+        {
+            String ErrorStr = "";
+            if (IsDataValid_Int(TextBoxParam.Text, Min, Max, ValueName, FromBase, ref ErrorStr))
+            {
+                return true;
+            }
+            SetError(EProvider, TextBoxParam, ErrorStr);
+            return false;
+        }
+
+        public static bool IsDataValid_Int(ErrorProvider EProvider, TextBox TextBoxParam, int Min, String ValueName, int FromBase)
+        {
+            String ErrorStr = "";
+            if (IsDataValid_Int(TextBoxParam.Text, Min, ValueName, FromBase, ref ErrorStr))
+            {
+                return true;
+            }
+            SetError(EProvider, TextBoxParam, ErrorStr);
+            return false;
+        }
+
+        public static bool IsDataValid_Int(ErrorProvider EProvider, TextBox TextBoxParam, String ValueName, int FromBase)
+        {
+            String ErrorStr = "";
+            if (IsDataValid_Int(TextBoxParam.Text, ValueName, FromBase, ref ErrorStr))
+            {
+                return true;
+            }
+            SetError(EProvider, TextBoxParam, ErrorStr);
+            return false;
+        }
+
+        /// <summary>
         /// Parses in FromBase, which Convert.ToUInt32 accepts only as 2, 8, 10 or 16; base 16 also
         /// allows a "0x" prefix. Any parse error, negative text or overflow goes to the catch. The
         /// error icon is placed on ShowMsgControl, while the text box gets the selection and focus.
@@ -2503,6 +2757,59 @@ namespace DalriDor
 
 
         /// <summary>
+        /// 产品编号格式：10位编号(旧)全为数字且前6位是日期；12位编号(新)全为数字且第2至第6位是日期
+        /// (见 GetDateFromProID)。_RD 只检查位数和数字。
+        /// </summary>
+        public static bool IsDataValid_ProID_FormatOld(String DataStr)
+        {
+            DateTime DTime = new DateTime();
+            return IsDataValid_ProID_FormatOld_RD(DataStr) && GetDateFromProID(DataStr, ref DTime);
+        }
+
+        public static bool IsDataValid_ProID_FormatNew(String DataStr)
+        {
+            DateTime DTime = new DateTime();
+            return IsDataValid_ProID_FormatNew_RD(DataStr) && GetDateFromProID(DataStr, ref DTime);
+        }
+
+        public static bool IsDataValid_ProID_FormatOld_RD(String DataStr)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(DataStr, "^[0-9]{10}$");
+        }
+
+        public static bool IsDataValid_ProID_FormatNew_RD(String DataStr)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(DataStr, "^[0-9]{12}$");
+        }
+
+        /// <summary>
+        /// 10位编号：前6位为日期 yyMMdd，如 "2305170001" 为 2023-05-17。
+        /// 12位编号：第2至第6位为日期 yyDDD（年 + 当年第几天），如 "123137000001" 为 2023-05-17。
+        /// Other lengths, non-digits or impossible dates return false.
+        /// </summary>
+        public static bool GetDateFromProID(String ProIDStr, ref DateTime DTime)
+        {
+            String StrTemp = ProIDStr.Trim();
+            System.Globalization.CultureInfo CInfo = System.Globalization.CultureInfo.InvariantCulture;
+            if (IsDataValid_ProID_FormatOld_RD(StrTemp))
+            {
+                return DateTime.TryParseExact(StrTemp.Substring(0, 6), "yyMMdd", CInfo, System.Globalization.DateTimeStyles.None, out DTime);
+            }
+            if (IsDataValid_ProID_FormatNew_RD(StrTemp))
+            {
+                int Year = CInfo.Calendar.ToFourDigitYear(Convert.ToInt32(StrTemp.Substring(1, 2)));
+                int DayOfYear = Convert.ToInt32(StrTemp.Substring(3, 3));
+                if (DayOfYear >= 1 && DayOfYear <= (DateTime.IsLeapYear(Year) ? 366 : 365))
+                {
+                    DTime = new DateTime(Year, 1, 1).AddDays(DayOfYear - 1);
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        /// <summary>
         /// Sets the marker character to '2'. Numbers that are not 10 or 12 characters after
         /// trimming come back unchanged.
         /// </summary>
@@ -2788,6 +3095,12 @@ namespace DalriDor
             TextBoxParam.SelectAll();
             TextBoxParam.Focus();
         }
+
+        public static void SetError(ErrorProvider EProvider, Control ControlParam, String Msg)
+        {
+            EProvider.SetError(ControlParam, Msg);
+            ControlParam.Focus();
+        }
         public static void ClearAllError(ErrorProvider EProvider)
         {
             EProvider.Clear();
@@ -2869,6 +3182,34 @@ namespace DalriDor
                 Timer_ShowMsg.Stop();
                 Timer_ShowMsg.Start();
             }
+        }
+
+        // 定时器到时：停止并释放定时器，再按 m_MsgBoxType_ForTimer 弹出提示框
+        private static void OnTimer_ShowMsg(object sender, EventArgs e)
+        {
+            System.Windows.Forms.Timer Timer_ShowMsg = (System.Windows.Forms.Timer)sender;
+            Timer_ShowMsg.Stop();
+            Timer_ShowMsg.Dispose();
+
+            String Title = "错误";
+            MessageBoxIcon MsgIcon = MessageBoxIcon.Error;
+            if (m_MsgBoxType_ForTimer == DalriDor_MsgBoxType.MsgBoxType_Infor)
+            {
+                Title = "提示";
+                MsgIcon = MessageBoxIcon.Information;
+            }
+            else if (m_MsgBoxType_ForTimer == DalriDor_MsgBoxType.MsgBoxType_Warning)
+            {
+                Title = "警告";
+                MsgIcon = MessageBoxIcon.Warning;
+            }
+            else if (m_MsgBoxType_ForTimer == DalriDor_MsgBoxType.MsgBoxType_Question)
+            {
+                Title = "询问";
+                MsgIcon = MessageBoxIcon.Question;
+            }
+
+            MessageBox.Show(m_Msg_ForTimer, Title, MessageBoxButtons.OK, MsgIcon);
         }
         #endregion
 

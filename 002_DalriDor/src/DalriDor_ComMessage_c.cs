@@ -6,11 +6,7 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 
 
-using SunnyUI;
-using Galralix_PGSLT;
-using Galralix_PGSDC;
 using MinoLin;
-using Galralix_PGSSSC;
 
 namespace DalriDor
 {
@@ -19,30 +15,38 @@ namespace DalriDor
     {
         //Receive Message Str
         public static int MsgStrType_Null = -1;
-        public static int MsgStrType_Receive = 0;
+        public const int MsgStrType_Receive = 0;
 
         //Send Message Str
-        public static int MsgStrType_Send = 1;
+        public const int MsgStrType_Send = 1;
 
         //Common Control Message Str
-        public static int MsgStrType_System = 2;
+        public const int MsgStrType_System = 2;
 
         //System Control Message Str            
-        public static int MsgStrType_Normal = 3;
-        public static int MsgStrType_Error = 4;
-        public static int MsgStrType_Warning = 5;
+        public const int MsgStrType_Normal = 3;
+        public const int MsgStrType_Error = 4;
+        public const int MsgStrType_Warning = 5;
 
         /// <summary>
         /// Colour highlight codes start at 10, leaving 6 to 9 unassigned; Others sits apart at 100.
         /// </summary>
-        public static int MsgStrType_Green = 10;
-        public static int MsgStrType_Purple = 11;
-        public static int MsgStrType_Crimson = 12;
-        public static int MsgStrType_Fuchsia = 13;
-        public static int MsgStrType_OrangeRed = 14;
+        public const int MsgStrType_Green = 10;
+        public const int MsgStrType_Purple = 11;
+        public const int MsgStrType_Crimson = 12;
+        public const int MsgStrType_Fuchsia = 13;
+        public const int MsgStrType_OrangeRed = 14;
 
         //Other Str
         public static int MsgStrType_Others = 100;
+    }
+
+    //Tip Information Type (串口/CAN 线程发给界面的提示信息类型)
+    public class DalriDor_TipInforType
+    {
+        public static int TipInforType_Normal = 0;
+        public static int TipInforType_Error = 1;
+        public static int TipInforType_Warning = 2;
     }
     public class DalriDor_ComInforMsg
     {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Galralix_PGSDC;
 using System.Drawing;
 using System.Diagnostics;
 

@@ -12,7 +12,6 @@ using System.Windows.Forms;
 
 
 using Sunny.UI;
-using Galralix_PGSSSC;
 
 
 namespace DalriDor
@@ -423,6 +422,95 @@ namespace DalriDor
             }
 
             return IsDataValid_Int(EProvider, UTxtParam, ValueName, 10);
+        }
+
+
+        // 整型数据检测的公共部分：去空格后按 FromBase (2/8/10/16) 解析为 Int32，在 [Min1,Max1] 或
+        // [Min2,Max2] 内（两端都含）才返回 true。base 16 时 "FFFFFFFF" 解析为 -1。
+        private static bool IsDataInRange_Int(string DataStr, int Min1, int Max1, int Min2, int Max2, int FromBase)
+        {
+            if (m_LanType == Galralix_LanguageType.Language_Null)
+            {
+                // 默认中文界面
+                LoadTipStr(Galralix_LanguageType.Language_CH);
+            }
+
+            try
+            {
+                int TempData = Convert.ToInt32(DataStr.Trim(), FromBase);
+                return (TempData >= Min1 && TempData <= Max1) || (TempData >= Min2 && TempData <= Max2);
+            }
+            catch (Exception e)
+            {
+                Debug.WriteLine("\r\n" + string.Format("Error：{0}", e.ToString()) + "\r\n");
+                return false;
+            }
+        }
+
+        // UIRichTextBox：按 FromBase 解析的整型数据
+        public static bool IsDataValid_Int(ErrorProvider EProvider, Sunny.UI.UIRichTextBox URTxtParam, int Min1, int Max1, int Min2, int Max2, string ValueName, int FromBase)
+        {
+            if (IsDataInRange_Int(URTxtParam.Text, Min1, Max1, Min2, Max2, FromBase))
+                return true;
+            SetError(EProvider, URTxtParam, string.Format(ValueName + m_Tips_InputError_OutOfRange2, Min1, Max1, Min2, Max2));
+            return false;
+        }
+
+        public static bool IsDataValid_Int(ErrorProvider EProvider, Sunny.UI.UIRichTextBox URTxtParam, int Min, int Max, string ValueName, int FromBase)
+        {
+            if (IsDataInRange_Int(URTxtParam.Text, Min, Max, Min, Max, FromBase))
+                return true;
+            SetError(EProvider, URTxtParam, string.Format(ValueName + m_Tips_InputError_OutOfRange, Min, Max));
+            return false;
+        }
+
+        public static bool IsDataValid_Int(ErrorProvider EProvider, Sunny.UI.UIRichTextBox URTxtParam, int Min, string ValueName, int FromBase)
+        {
+            if (IsDataInRange_Int(URTxtParam.Text, Min, int.MaxValue, Min, int.MaxValue, FromBase))
+                return true;
+            SetError(EProvider, URTxtParam, string.Format(ValueName + m_Tips_InputError_LessThan, Min));
+            return false;
+        }
+
+        public static bool IsDataValid_Int(ErrorProvider EProvider, Sunny.UI.UIRichTextBox URTxtParam, string ValueName, int FromBase)
+        {
+            if (IsDataInRange_Int(URTxtParam.Text, int.MinValue, int.MaxValue, int.MinValue, int.MaxValue, FromBase))
+                return true;
+            SetError(EProvider, URTxtParam, ValueName + m_Tips_InputError_Format);
+            return false;
+        }
+
+        // UITextBox：按 FromBase 解析的整型数据
+        public static bool IsDataValid_Int(ErrorProvider EProvider, Sunny.UI.UITextBox UTxtParam, int Min1, int Max1, int Min2, int Max2, string ValueName, int FromBase)
+        {
+            if (IsDataInRange_Int(UTxtParam.Text, Min1, Max1, Min2, Max2, FromBase))
+                return true;
+            SetError(EProvider, UTxtParam, string.Format(ValueName + m_Tips_InputError_OutOfRange2, Min1, Max1, Min2, Max2));
+            return false;
+        }
+
+        public static bool IsDataValid_Int(ErrorProvider EProvider, Sunny.UI.UITextBox UTxtParam, int Min, int Max, string ValueName, int FromBase)
+        {
+            if (IsDataInRange_Int(UTxtParam.Text, Min, Max, Min, Max, FromBase))
+                return true;
+            SetError(EProvider, UTxtParam, string.Format(ValueName + m_Tips_InputError_OutOfRange, Min, Max));
+            return false;
+        }
+
+        public static bool IsDataValid_Int(ErrorProvider EProvider, Sunny.UI.UITextBox UTxtParam, int Min, string ValueName, int FromBase)
+        {
+            if (IsDataInRange_Int(UTxtParam.Text, Min, int.MaxValue, Min, int.MaxValue, FromBase))
+                return true;
+            SetError(EProvider, UTxtParam, string.Format(ValueName + m_Tips_InputError_LessThan, Min));
+            return false;
+        }
+
+        public static bool IsDataValid_Int(ErrorProvider EProvider, Sunny.UI.UITextBox UTxtParam, string ValueName, int FromBase)
+        {
+            if (IsDataInRange_Int(UTxtParam.Text, int.MinValue, int.MaxValue, int.MinValue, int.MaxValue, FromBase))
+                return true;
+            SetError(EProvider, UTxtParam, ValueName + m_Tips_InputError_Format);
+            return false;
         }
 
 
@@ -985,6 +1073,94 @@ namespace DalriDor
             return IsDataValid_UInt64(EProvider, UTxtParam, ValueName, 10);
         }
 
+        public static bool IsDataValid_Int64(ErrorProvider EProvider, Sunny.UI.UIRichTextBox URTxtParam, string ValueName, int FromBase)
+        {
+            if (m_LanType == Galralix_LanguageType.Language_Null)
+            {
+                // 默认中文界面
+                LoadTipStr(Galralix_LanguageType.Language_CH);
+            }
+
+            try
+            {
+                // Only parsing in the given base and fitting the Int64 range are checked.
+                Convert.ToInt64(URTxtParam.Text.Trim(), FromBase);
+                return true;
+            }
+            catch (Exception e)
+            {
+                Debug.WriteLine("\r\n" + string.Format("Error：{0}", e.ToString()) + "\r\n");
+                SetError(EProvider, URTxtParam, ValueName + m_Tips_InputError_Format);
+                return false;
+            }
+        }
+
+        public static bool IsDataValid_Int64(ErrorProvider EProvider, Sunny.UI.UITextBox UTxtParam, string ValueName, int FromBase)
+        {
+            if (m_LanType == Galralix_LanguageType.Language_Null)
+            {
+                // 默认中文界面
+                LoadTipStr(Galralix_LanguageType.Language_CH);
+            }
+
+            try
+            {
+                // Only parsing in the given base and fitting the Int64 range are checked.
+                Convert.ToInt64(UTxtParam.Text.Trim(), FromBase);
+                return true;
+            }
+            catch (Exception e)
+            {
+                Debug.WriteLine("\r\n" + string.Format("Error：{0}", e.ToString()) + "\r\n");
+                SetError(EProvider, UTxtParam, ValueName + m_Tips_InputError_Format);
+                return false;
+            }
+        }
+
+        public static bool IsDataValid_UInt64(ErrorProvider EProvider, Sunny.UI.UIRichTextBox URTxtParam, string ValueName, int FromBase)
+        {
+            if (m_LanType == Galralix_LanguageType.Language_Null)
+            {
+                // 默认中文界面
+                LoadTipStr(Galralix_LanguageType.Language_CH);
+            }
+
+            try
+            {
+                // Only parsing in the given base and fitting the UInt64 range are checked.
+                Convert.ToUInt64(URTxtParam.Text.Trim(), FromBase);
+                return true;
+            }
+            catch (Exception e)
+            {
+                Debug.WriteLine("\r\n" + string.Format("Error：{0}", e.ToString()) + "\r\n");
+                SetError(EProvider, URTxtParam, ValueName + m_Tips_InputError_Format);
+                return false;
+            }
+        }
+
+        public static bool IsDataValid_UInt64(ErrorProvider EProvider, Sunny.UI.UITextBox UTxtParam, string ValueName, int FromBase)
+        {
+            if (m_LanType == Galralix_LanguageType.Language_Null)
+            {
+                // 默认中文界面
+                LoadTipStr(Galralix_LanguageType.Language_CH);
+            }
+
+            try
+            {
+                // Only parsing in the given base and fitting the UInt64 range are checked.
+                Convert.ToUInt64(UTxtParam.Text.Trim(), FromBase);
+                return true;
+            }
+            catch (Exception e)
+            {
+                Debug.WriteLine("\r\n" + string.Format("Error：{0}", e.ToString()) + "\r\n");
+                SetError(EProvider, UTxtParam, ValueName + m_Tips_InputError_Format);
+                return false;
+            }
+        }
+
         // 类型：[输入文本]-字节序 数据解析顺序 输入1:1234 2:4321 3:2143 4:3412 8:87654321-43218765
         public static bool IsDataValid_DA_Order(Sunny.UI.UIComboBox UCbBParam, string InputStr)
         {
@@ -1239,6 +1415,44 @@ namespace DalriDor
                 }
             }
             return true;
+        }
+
+        // 下拉框：必须选中一项
+        public static bool IsDataValid_ComboBox(ErrorProvider EProvider, Sunny.UI.UIComboBox UCbBParam, string ValueName)
+        {
+            if (m_LanType == Galralix_LanguageType.Language_Null)
+            {
+                // 默认中文界面
+                LoadTipStr(Galralix_LanguageType.Language_CH);
+            }
+
+            if (UCbBParam.SelectedIndex >= 0 && UCbBParam.SelectedItem != null)
+                return true;
+            SetError(EProvider, UCbBParam, ValueName + m_Tips_InputError_Null);
+            return false;
+        }
+
+        // IPv4 地址：4 段十进制数 0-255，以 "." 分隔，如 "114.114.114.114"
+        public static bool IsDataValid_IPAdress(ErrorProvider EProvider, Sunny.UI.UITextBox UTxtParam, string ValueName)
+        {
+            if (m_LanType == Galralix_LanguageType.Language_Null)
+            {
+                // 默认中文界面
+                LoadTipStr(Galralix_LanguageType.Language_CH);
+            }
+
+            string[] ArrayStr = UTxtParam.Text.Trim().Split('.');
+            bool Result = (ArrayStr.Length == 4);
+            foreach (string ItemStr in ArrayStr)
+            {
+                int TempData;
+                if (ItemStr.Length < 1 || ItemStr.Length > 3 || !ItemStr.All(char.IsDigit) || !int.TryParse(ItemStr, out TempData) || TempData > 255)
+                    Result = false;
+            }
+            if (Result)
+                return true;
+            SetError(EProvider, UTxtParam, ValueName + m_Tips_InputError_Format);
+            return false;
         }
 
         // 类型：[控件]-方式 数据解析方式 0:小端Intel 1:大端Motorol 2:ASCII字符 3：16进制码
@@ -1878,6 +2092,28 @@ namespace DalriDor
                     ErrorStr = m_Tips_InputError_PN_ShouldBe3;
                     return false;
             }
+        }
+
+
+        // 产品编号格式（与 DalriDor_API 相同的规则）
+        public static bool IsDataValid_ProID_FormatNew(string DataStr)
+        {
+            return DalriDor_API.IsDataValid_ProID_FormatNew(DataStr);
+        }
+
+        public static bool IsDataValid_ProID_FormatOld(string DataStr)
+        {
+            return DalriDor_API.IsDataValid_ProID_FormatOld(DataStr);
+        }
+
+        public static bool IsDataValid_ProID_FormatNew_RD(string DataStr)
+        {
+            return DalriDor_API.IsDataValid_ProID_FormatNew_RD(DataStr);
+        }
+
+        public static bool IsDataValid_ProID_FormatOld_RD(string DataStr)
+        {
+            return DalriDor_API.IsDataValid_ProID_FormatOld_RD(DataStr);
         }
 
 
@@ -3203,6 +3439,19 @@ namespace DalriDor
             EProvider.SetError(UTxtParam, Msg);
             UTxtParam.Focus();
             UTxtParam.SelectAll();
+        }
+
+        // 其他控件（如 UIDatetimePicker）错误提示
+        public static void SetError(ErrorProvider EProvider, Control ControlParam, string Msg)
+        {
+            if (m_LanType == Galralix_LanguageType.Language_Null)
+            {
+                // 默认中文界面
+                LoadTipStr(Galralix_LanguageType.Language_CH);
+            }
+
+            EProvider.SetError(ControlParam, Msg);
+            ControlParam.Focus();
         }
 
         // 2，UIErrorProvider 错误清除函数（封装后 方便调用）

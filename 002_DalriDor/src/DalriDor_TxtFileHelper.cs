@@ -290,6 +290,52 @@ namespace DalriDor
         }
 
 
+        //读文件(不解密)-----
+        //读回 WriteFile_Normal 写的内容：去掉 "Param Begin" / "Param End" 外壳，只留数据
+        public static Boolean LoadFile_Normal(string FileFullPath, ref string DataStr)
+        {
+            try
+            {
+                DataStr = GetParamStr(File.ReadAllText(FileFullPath, Encoding.Default));
+                return true;
+            }
+            catch (Exception ex)
+            {
+                m_Galralix_LastError = ex.Message.ToString();
+                return false;
+            }
+        }
+
+        //读文件+解密-----
+        //读回 WriteFile_Encrypted 写的内容：按同一编码读出字符，异或解密后去掉外壳
+        public static Boolean LoadFile_Decrypted(string FileFullPath, ref string DataStr)
+        {
+            try
+            {
+                char[] Inc = File.ReadAllText(FileFullPath, Encoding.Default).ToCharArray();
+                DataStr = GetParamStr(DalriDor_Encryption.GetDecryptedStr(Inc));
+                return true;
+            }
+            catch (Exception ex)
+            {
+                m_Galralix_LastError = ex.Message.ToString();
+                return false;
+            }
+        }
+
+        //去掉写文件时加上的 "Param Begin\r\n\r\n" 和 "\r\n\r\nParam End\r\n"（没有外壳时原样返回）
+        private static string GetParamStr(string FileStr)
+        {
+            string HeadStr = "Param Begin\r\n\r\n";
+            string TailStr = "\r\n\r\nParam End\r\n";
+            if (FileStr.StartsWith(HeadStr, StringComparison.Ordinal) && FileStr.EndsWith(TailStr, StringComparison.Ordinal) && FileStr.Length >= HeadStr.Length + TailStr.Length)
+            {
+                return FileStr.Substring(HeadStr.Length, FileStr.Length - HeadStr.Length - TailStr.Length);
+            }
+            return FileStr;
+        }
+
+
        public static string GetLastError()
         {
             return m_Galralix_LastError;
