@@ -1204,6 +1204,38 @@ namespace DalriDor
         {
             this.Send_TipInfor_ToParent(TipInforStr, DalriDor_TipInforType.TipInforType_Normal);
         }
+        private void Send_TipInfor_ToParent(string TipInforStr, int TipInforType)
+        {
+            this.Send_ToParent(this.m_TipInforEventHandler, TipInforStr, TipInforType);
+        }
+        private void Send_StatusChanged_ToParent(bool ThreadStatus)
+        {
+            this.Send_ToParent(this.m_StatusChangedEventHandler, ThreadStatus);
+        }
+        private void Send_SingleSendData_ToParent(ECan_Obj ItemObj, int Status)
+        {
+            this.Send_ToParent(this.m_SingleDataSendEventHandler, ItemObj, Status);
+        }
+        private void Send_SingleReceviedData_ToParent(ECan_Obj ItemObj, int Status)
+        {
+            this.Send_ToParent(this.m_SingleDataRecievedEventHandler, ItemObj, Status);
+        }
+        //有Owner时用BeginInvoke把回调排到Owner的UI线程（不阻塞工作线程）；没有Owner时在当前线程直接回调
+        private void Send_ToParent(Delegate EventHandler, params object[] Args)
+        {
+            if (EventHandler == null) return;
+            Control Owner = this.m_Owner;
+            if (Owner == null)
+            {
+                EventHandler.DynamicInvoke(Args);
+            }
+            else if (Owner.IsHandleCreated && !Owner.IsDisposed)
+            {
+                // The owner can close between the check and the call; the message is then dropped.
+                try { Owner.BeginInvoke(EventHandler, Args); }
+                catch (InvalidOperationException) { }
+            }
+        }
 
 
 
