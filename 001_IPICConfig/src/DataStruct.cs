@@ -572,15 +572,15 @@ namespace IPICConfig
         public void LoadList_FromStr()
         {
             //value
-            m_ListStr_ID = DalriDor_API.GetListFromStr_WithoutSpace(DataStrAll_ID, DalriDor_NeclyStr.m_DataStr_Semicolon);
+            m_ListStr_ID = DalriDor_API.GetListFromStr_WithoutSpace(DataStrAll_ID, DalriDor_GalralixStr.m_DataStr_Semicolon);
 
-            m_ListStr_Data_X = DalriDor_API.GetListFromStr_WithoutSpace(DataStrAll_Data_X, DalriDor_NeclyStr.m_DataStr_Semicolon);
+            m_ListStr_Data_X = DalriDor_API.GetListFromStr_WithoutSpace(DataStrAll_Data_X, DalriDor_GalralixStr.m_DataStr_Semicolon);
 
-            m_ListStr_Data_Y = DalriDor_API.GetListFromStr_WithoutSpace(DataStrAll_Data_Y, DalriDor_NeclyStr.m_DataStr_Semicolon);
+            m_ListStr_Data_Y = DalriDor_API.GetListFromStr_WithoutSpace(DataStrAll_Data_Y, DalriDor_GalralixStr.m_DataStr_Semicolon);
 
-            m_ListStr_Data_Z = DalriDor_API.GetListFromStr_WithoutSpace(DataStrAll_Data_Z, DalriDor_NeclyStr.m_DataStr_Semicolon);
+            m_ListStr_Data_Z = DalriDor_API.GetListFromStr_WithoutSpace(DataStrAll_Data_Z, DalriDor_GalralixStr.m_DataStr_Semicolon);
 
-            m_ListStr_Data_T = DalriDor_API.GetListFromStr_WithoutSpace(DataStrAll_Data_T, DalriDor_NeclyStr.m_DataStr_Semicolon);
+            m_ListStr_Data_T = DalriDor_API.GetListFromStr_WithoutSpace(DataStrAll_Data_T, DalriDor_GalralixStr.m_DataStr_Semicolon);
 
             // The value lists are replaced rather than cleared, so any list a caller took before
             // this call keeps its old contents.
@@ -718,15 +718,15 @@ namespace IPICConfig
         {
             // The INI strings are built only from the string lists, so a value list changed
             // without updating its string list is not saved.
-            DataStrAll_ID = DalriDor_API.GetCombinStrFromListStr(m_ListStr_ID, DalriDor_NeclyStr.m_DataStr_Semicolon);
+            DataStrAll_ID = DalriDor_API.GetCombinStrFromListStr(m_ListStr_ID, DalriDor_GalralixStr.m_DataStr_Semicolon);
 
-            DataStrAll_Data_X = DalriDor_API.GetCombinStrFromListStr(m_ListStr_Data_X, DalriDor_NeclyStr.m_DataStr_Semicolon);
+            DataStrAll_Data_X = DalriDor_API.GetCombinStrFromListStr(m_ListStr_Data_X, DalriDor_GalralixStr.m_DataStr_Semicolon);
 
-            DataStrAll_Data_Y = DalriDor_API.GetCombinStrFromListStr(m_ListStr_Data_Y, DalriDor_NeclyStr.m_DataStr_Semicolon);
+            DataStrAll_Data_Y = DalriDor_API.GetCombinStrFromListStr(m_ListStr_Data_Y, DalriDor_GalralixStr.m_DataStr_Semicolon);
 
-            DataStrAll_Data_Z = DalriDor_API.GetCombinStrFromListStr(m_ListStr_Data_Z, DalriDor_NeclyStr.m_DataStr_Semicolon);
+            DataStrAll_Data_Z = DalriDor_API.GetCombinStrFromListStr(m_ListStr_Data_Z, DalriDor_GalralixStr.m_DataStr_Semicolon);
 
-            DataStrAll_Data_T = DalriDor_API.GetCombinStrFromListStr(m_ListStr_Data_T, DalriDor_NeclyStr.m_DataStr_Semicolon);
+            DataStrAll_Data_T = DalriDor_API.GetCombinStrFromListStr(m_ListStr_Data_T, DalriDor_GalralixStr.m_DataStr_Semicolon);
         }
 
     }

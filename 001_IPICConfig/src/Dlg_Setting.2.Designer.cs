@@ -1,7 +1,7 @@
 #pragma warning disable
 namespace IPICConfig
 {
-    partial class Dlg_Setting
+    partial class MainFrame
     {
         private void InitializeComponentPart4()
         {

@@ -5,7 +5,7 @@ using Sunny.UI;
 
 namespace IPICConfig
 {
-	public partial class Dlg_Setting : UIForm
+	public partial class MainFrame : UIForm
 	{
 		/// <summary>
 		/// Tabs show in the order their pages are added to TabControlMenu.

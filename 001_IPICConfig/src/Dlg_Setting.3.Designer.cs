@@ -1,10 +1,10 @@
 namespace IPICConfig
 {
-    public partial class Dlg_Setting : Sunny.UI.UIForm
+    public partial class MainFrame : Sunny.UI.UIForm
     {
         private void InitializeComponentPart6()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Dlg_Setting));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainFrame));
 
             // 
             // TxtFileKey_FW

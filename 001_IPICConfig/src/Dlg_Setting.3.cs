@@ -6,23 +6,18 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using IPICConfig.Logic.Setting;
 using DalriDor;
 using MinoLin;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Sunny.UI;
-using static IPICConfig.GlobalParam;
-using static IPICConfig.CommunicationAPI;
-using static IPICConfig.Logic.Setting.Setting;
-using static IPICConfig.BtnLock;
 
 #endregion
 
 namespace IPICConfig
 {
-    public partial class Dlg_Setting : UIForm
+    public partial class MainFrame : UIForm
     {
         #region 设置界面内容初始化与动作
 

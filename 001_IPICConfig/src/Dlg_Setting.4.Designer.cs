@@ -2,11 +2,11 @@ using System.Windows.Forms;
 
 namespace IPICConfig
 {
-    public partial class Dlg_Setting
+    public partial class MainFrame
     {
 
 		private void InitializeComponentPart7() {
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Dlg_Setting));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainFrame));
 
 		   //BtnResetCondition_Query
 		   			//

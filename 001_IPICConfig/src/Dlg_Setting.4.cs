@@ -4,7 +4,7 @@ using Sunny.UI;
 
 namespace IPICConfig
 {
-    public partial class Dlg_Setting : UIForm
+    public partial class MainFrame : UIForm
     {
         /// <summary>
         /// Commands 1–7 sit in the left column and 8–14 in the right, one row every 30 px.

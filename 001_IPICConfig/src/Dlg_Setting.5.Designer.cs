@@ -4,11 +4,11 @@ using System.Windows.Forms;
 
 namespace IPICConfig
 {
-    public partial class Dlg_Setting : Sunny.UI.UIForm
+    public partial class MainFrame : Sunny.UI.UIForm
     {
         private void InitializeComponentPart9()
         {
-		ComponentResourceManager resources = new ComponentResourceManager(typeof(Dlg_Setting));
+		ComponentResourceManager resources = new ComponentResourceManager(typeof(MainFrame));
 		this.TLP_Format_Rx_CmdSend_Sensor.Size = new Size(1, 30);
 		this.TLP_Format_Rx_CmdSend_Sensor.TabIndex = 0;
 		this.RBtn_RxFormat_Hex_CmdSend_Sensor.Cursor = Cursors.Hand;
@@ -93,7 +93,7 @@ namespace IPICConfig
 		this.Font = new Font("微软雅黑", 9f);
 		this.Icon = (Icon)resources.GetObject("$this.Icon");
 		this.MinimumSize = new Size(1024, 768);
-		this.Name = "Dlg_Setting";
+		this.Name = "MainFrame";
 		this.Padding = new Padding(2, 30, 2, 2);
 		this.ShowDragStretch = true;
 		this.ShowRadius = false;

@@ -1,4 +1,3 @@
-using DalriDor.Win11;
 using Sunny.UI;
 using System.ComponentModel;
 using System.Drawing;
@@ -6,11 +5,11 @@ using System.Windows.Forms;
 
 namespace IPICConfig
 {
-	public partial class Dlg_Setting : UIForm
+	public partial class MainFrame : UIForm
 	{
 		private void InitializeComponentPart2()
 		{
-			ComponentResourceManager resources = new ComponentResourceManager(typeof(Dlg_Setting));
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(MainFrame));
 			((Control)BtnPortParam).Size = new Size(26, 26);
 			BtnPortParam.Symbol = 61459;
 			BtnPortParam.SymbolOffset = new Point(0, 1);

@@ -6,11 +6,10 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Sunny.UI;
-using Sunny.UI.Win32;
 
 namespace IPICConfig
 {
-    public partial class Dlg_Setting : UIForm
+    public partial class MainFrame : UIForm
     {
         private System.ComponentModel.IContainer components = null;
         private UIToolTip uiToolTip1;
@@ -357,66 +356,5 @@ namespace IPICConfig
         private UIRadioButton RBtn_TxFormat_Hex_CmdSend_Sensor;
         private UIRadioButton RBtn_TxFormat_ASCII_CmdSend_Sensor;
         private UILabel Label_Format_Tx_CmdSend_Sensor;
-        private readonly System.Drawing.Font m_Font = new System.Drawing.Font("Tahoma", 9F);
-
-        /// <summary>
-        /// Builds the settings window. The designer layout is created first, and the tab, group box
-        /// and font styling below is then applied over it, so these values replace whatever the
-        /// designer set for the same properties.
-        /// </summary>
-        public Dlg_Setting()
-        {
-            // This must run before any line below. Every control touched afterwards is created
-            // here, and using one before this call would throw a NullReferenceException.
-            InitializeComponent();
-
-            //设置标签页选中样式
-            TabControl_All.TabSelectedForeColor = Color.FromArgb(255, 255, 255);
-            // Both tab controls get the same selected-tab text and highlight colours so the main
-            // tabs and the side menu look alike. TabControl_All is assigned these two properties
-            // again further down, and the last assignment in this constructor is the one that
-            // holds.
-            TabControl_All.TabSelectedHighColor = Color.FromArgb(133, 97, 198);
-            TabControlMenu.TabSelectedForeColor = Color.FromArgb(255, 255, 255);
-            TabControlMenu.TabSelectedHighColor = Color.FromArgb(133, 97, 198);
-
-            //设置连接参数GroupBox的默认Margin和Padding
-            GpB_ConnectParam.Margin = new Padding(3, 2, 3, 3);
-            GpB_ConnectParam.Padding = new Padding(1, 1, 1, 1);
-
-            //设置主TabControl的样式
-            TabControl_All.Font = m_Font; //主Tab字体
-            // A bottom margin of 0 lets the tab control sit flush against whatever lies below it
-            // in the layout.
-            TabControl_All.Margin = new Padding(3, 3, 3, 0); //外边距
-            TabControl_All.TabBackColor = Color.White; //标签页背景色
-            TabControl_All.TabSelectedColor = Color.FromArgb(80, 160, 255);//标签页选中背景色
-            TabControl_All.TabSelectedForeColor = Color.White;//标签页选中标签文字颜色
-            TabControl_All.TabSelectedHighColor = Color.FromArgb(133, 97, 198);//标签页选中高亮颜色
-            // A value of 4 gives a 4-pixel highlight strip on the selected tab, used for both the
-            // upper and the lower highlight.
-            TabControl_All.TabSelectedHighColorSize = 4;//设置选中标签高亮尺寸(上方高亮和下方高亮尺寸)
-            TabControl_All.TabUnSelectedForeColor = Color.FromArgb(48, 48, 48);//未选中标签的文字颜色
-            // Every tab header is 120 by 35 pixels. Tab captions wider than 120 pixels will not
-            // fit inside the header.
-            TabControl_All.ItemSize = new Size(120, 35); //设置标签页头一个标签的尺寸
-        }
-
-        /// <summary>
-        /// Releases the designer's component container together with the form. The container is
-        /// null when the designer created no components that need it, so the check skips disposing
-        /// it in that case.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-
-            // The base class disposes the form and its child controls, and must run whether or not
-            // components is null.
-            base.Dispose(disposing);
-        }
     }
 }

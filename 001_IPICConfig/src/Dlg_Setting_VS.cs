@@ -1,3 +1,4 @@
+using DalriDor;
 using IPicDefine;
 using Sunny.UI;
 using System;

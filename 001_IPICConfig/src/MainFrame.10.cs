@@ -1,4 +1,5 @@
 using System;
+using DalriDor;
 using System.Text;
 using System.Net.Sockets;
 using System.IO.Ports;

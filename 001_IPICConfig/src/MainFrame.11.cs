@@ -1,5 +1,4 @@
 using DalriDor;
-using MinoLin_ShowData;
 using System;
 using System.Data;
 using System.IO;

@@ -1,4 +1,4 @@
-using SunnyUI;
+using DalriDor;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -331,24 +331,32 @@ namespace IPICConfig
             saveFileDialog.Filter = "Txt File(*.txt)|*.txt";
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                try
+                SaveControlTextToTXTFile(URTxt, saveFileDialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// 保存控件的字符串到所选的txt文件（追加）
+        /// </summary>
+        private void SaveControlTextToTXTFile(Sunny.UI.UIRichTextBox URTxt, string FileName)
+        {
+            try
+            {
+                FileInfo FileInfo1 = new FileInfo(FileName);
+                if (!Directory.Exists(FileInfo1.DirectoryName))
                 {
-                    FileInfo FileInfo1 = new FileInfo(saveFileDialog.FileName);
-                    if (!Directory.Exists(FileInfo1.DirectoryName))
-                    {
-                        Directory.CreateDirectory(FileInfo1.DirectoryName);
-                    }
-                    StreamWriter Sw_File = new StreamWriter(FileInfo1.FullName, true, Encoding.UTF8)
-                    {
-                        AutoFlush = true
-                    };
-                    Sw_File.WriteLine(URTxt.Text.Replace("\n", Environment.NewLine));
-                    Sw_File.Close();
+                    Directory.CreateDirectory(FileInfo1.DirectoryName);
                 }
-                catch (Exception ex)
+                StreamWriter Sw_File = new StreamWriter(FileInfo1.FullName, true, Encoding.UTF8)
                 {
-                    DalriDor_SunnyUI.ShowErrorDlg(m_LanParam.m_Tips_DataSaveError + ex.ToString());
-                }
+                    AutoFlush = true
+                };
+                Sw_File.WriteLine(URTxt.Text.Replace("\n", Environment.NewLine));
+                Sw_File.Close();
+            }
+            catch (Exception ex)
+            {
+                DalriDor_SunnyUI.ShowErrorDlg(m_LanParam.m_Tips_DataSaveError + ex.ToString());
             }
         }
 

@@ -31,7 +31,7 @@ namespace IPICConfig
                 // The tip strings and m_LanParam are switched before any text below is read from
                 // m_LanParam. Moving these calls lower would leave the earlier controls in the
                 // previous language.
-                DalriDor_SunnyUI.LoadTipStr(DalriDor.Necly_LanguageType.Language_CH);
+                DalriDor_SunnyUI.LoadTipStr(DalriDor.Galralix_LanguageType.Language_CH);
                 m_LanParam.SetLanguageType(DataStruct.Language_CH);
                 // The language button's tooltip offers the other language: "switch to English"
                 // while showing Chinese, and the reverse.
@@ -51,7 +51,7 @@ namespace IPICConfig
             else
             {
                 SetEN();
-                DalriDor_SunnyUI.LoadTipStr(DalriDor.Necly_LanguageType.Language_EN);
+                DalriDor_SunnyUI.LoadTipStr(DalriDor.Galralix_LanguageType.Language_EN);
                 m_LanParam.SetLanguageType(DataStruct.Language_EN);
                 uiToolTip1.SetToolTip(USBtnLanguage, m_LanParam.m_Tips_SwitchCH_ByBtn);
                 USBtnHelp.Visible = false;//打开帮助文档按钮

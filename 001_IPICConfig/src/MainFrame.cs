@@ -1,5 +1,4 @@
 using Sunny.UI;
-using SunnyUI.Demo.Controls;
 using System;
 using System.Collections.Generic;
 using System.Data;

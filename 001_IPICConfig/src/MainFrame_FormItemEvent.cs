@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DalriDor;
-using DalriDor.Delegate;
 using System.Windows.Forms;
 using System.Threading;
 using System.Text;

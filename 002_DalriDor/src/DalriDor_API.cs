@@ -562,7 +562,8 @@ namespace DalriDor
 
         /// <summary>
         /// 16进制字符串 -> ASCII字符串，不可见字符显示为"."
-        /// "41420D" gives "AB.". Text that is not whole hex bytes gives "".
+        /// "41420D" gives "AB.". NUL stays "\0" (callers strip the NUL padding of fixed-width fields).
+        /// Text that is not whole hex bytes gives "".
         /// </summary>
         public static String ConvertHexStr2AsciiStr(String DataStr)
         {
@@ -571,7 +572,7 @@ namespace DalriDor
             char[] ArrayChar = new char[ArrayData.Length];
             for (int i = 0; i < ArrayData.Length; i++)
             {
-                ArrayChar[i] = (ArrayData[i] >= 0x20 && ArrayData[i] <= 0x7E) ? (char)ArrayData[i] : '.';
+                ArrayChar[i] = (ArrayData[i] == 0 || (ArrayData[i] >= 0x20 && ArrayData[i] <= 0x7E)) ? (char)ArrayData[i] : '.';
             }
 
             return new String(ArrayChar);
