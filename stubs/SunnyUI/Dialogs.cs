@@ -2,6 +2,7 @@
 // its page dialogs, tips, notifiers, wait/status forms, language switch and the string ToInt
 // extension, written from what DalriDor and IPICConfig call. Dialogs, tips and notifiers are
 // plain (modal) Windows Forms MessageBoxes; the wait/status forms are small modeless forms.
+// UIDialogHook.Answer is the stand-in's test hook that takes their place in tests.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -9,11 +10,29 @@ using System.Windows.Forms;
 
 namespace Sunny.UI
 {
-    public class UIPage : Form
+    // The stand-in's test hook (not part of the real library): when Answer is set, every dialog,
+    // tip, notifier and status/wait form call hands it its kind ("Ask", "Error", "Warning", "Info",
+    // "Status", "Wait") and text and shows nothing; an ask dialog returns Answer's reply. Null (always
+    // in the program): the dialogs show for real.
+    public static class UIDialogHook
     {
-        private static string Caption(MessageBoxIcon icon)
+        public static Func<string, string, bool> Answer;
+
+        // true when the hook took the call; answer is its reply.
+        internal static bool Take(string kind, string text, out bool answer)
         {
-            bool en = UILocalizeHelper.IsEN;
+            Func<string, string, bool> f = Answer;
+            answer = f != null && f(kind, text);
+            return f != null;
+        }
+    }
+
+    // Callers create one only to reach its dialog methods, so it is no Form here: with the test
+    // hook set, no display is needed.
+    public class UIPage
+    {
+        private static string Caption(MessageBoxIcon icon, bool en)
+        {
             switch (icon)
             {
                 case MessageBoxIcon.Error: return en ? "Error" : "错误";
@@ -25,13 +44,17 @@ namespace Sunny.UI
 
         internal static void Box(string msg, MessageBoxIcon icon, string title = null)
         {
-            MessageBox.Show(msg, string.IsNullOrEmpty(title) ? Caption(icon) : title, MessageBoxButtons.OK, icon);
+            bool answer;
+            if (UIDialogHook.Take(Caption(icon, true), msg, out answer)) return;
+            MessageBox.Show(msg, string.IsNullOrEmpty(title) ? Caption(icon, UILocalizeHelper.IsEN) : title, MessageBoxButtons.OK, icon);
         }
 
         // true when the user chose OK.
         public bool ShowAskDialog(string title, string msg, UIStyle style, bool showMask)
         {
-            DialogResult r = MessageBox.Show(msg, string.IsNullOrEmpty(title) ? Caption(MessageBoxIcon.Question) : title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+            bool answer;
+            if (UIDialogHook.Take("Ask", msg, out answer)) return answer;
+            DialogResult r = MessageBox.Show(msg, string.IsNullOrEmpty(title) ? Caption(MessageBoxIcon.Question, UILocalizeHelper.IsEN) : title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
             return r == DialogResult.OK || r == DialogResult.Yes;
         }
 
@@ -121,6 +144,8 @@ namespace Sunny.UI
         public static void ShowStatusForm(int maximum, string desc, int decimalCount)
         {
             HideStatusForm();
+            bool answer;
+            if (UIDialogHook.Take("Status", desc, out answer)) return;
             s_Form = new ProgressForm(true, maximum, desc, decimalCount);
             s_Form.Show();
             s_Form.Refresh();
@@ -128,7 +153,12 @@ namespace Sunny.UI
 
         public static void HideStatusForm() { ProgressForm.Run(s_Form, f => f.Close()); s_Form = null; }
         public static void StepIt() { ProgressForm.Run(s_Form, f => f.StepIt()); }
-        public static void SetDescription(string desc) { ProgressForm.Run(s_Form, f => f.SetDescription(desc)); }
+
+        public static void SetDescription(string desc)
+        {
+            bool answer;
+            if (!UIDialogHook.Take("Status", desc, out answer)) ProgressForm.Run(s_Form, f => f.SetDescription(desc));
+        }
     }
 
     public static class UIWaitFormService
@@ -138,13 +168,20 @@ namespace Sunny.UI
         public static void ShowWaitForm(string desc)
         {
             HideWaitForm();
+            bool answer;
+            if (UIDialogHook.Take("Wait", desc, out answer)) return;
             s_Form = new ProgressForm(false, 1, desc, 0);
             s_Form.Show();
             s_Form.Refresh();
         }
 
         public static void HideWaitForm() { ProgressForm.Run(s_Form, f => f.Close()); s_Form = null; }
-        public static void SetDescription(string desc) { ProgressForm.Run(s_Form, f => f.SetDescription(desc)); }
+
+        public static void SetDescription(string desc)
+        {
+            bool answer;
+            if (!UIDialogHook.Take("Wait", desc, out answer)) ProgressForm.Run(s_Form, f => f.SetDescription(desc));
+        }
     }
 
     public static class UILocalizeHelper
