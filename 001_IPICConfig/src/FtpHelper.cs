@@ -94,9 +94,11 @@ namespace IPICConfig
 
 
             var ftpReq = (FtpWebRequest)WebRequest.Create(url);
-            // The size request stands in for an existence check, since it succeeds only when the
-            // file is present and sends no file body.
-            ftpReq.Method = WebRequestMethods.Ftp.GetFileSize;
+            // The modification-time request (MDTM) stands in for an existence check, since it
+            // succeeds only when the file is present and sends no file body. SIZE would need
+            // binary mode, and Mono sends no TYPE before a command-only request, so a server that
+            // refuses SIZE in ASCII mode (550) would make every file look absent.
+            ftpReq.Method = WebRequestMethods.Ftp.GetDateTimestamp;
             ftpReq.Credentials = new NetworkCredential(_userName, _password);
             ftpReq.UsePassive = true;
             ftpReq.UseBinary = true;

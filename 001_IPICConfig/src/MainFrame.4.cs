@@ -30,16 +30,17 @@ namespace IPICConfig
 				Item.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 				Item.Columns[i].DefaultCellStyle.BackColor = this.m_Color_BG;
 				Item.Columns[i].MinimumWidth = 2;
-				// Columns beyond the stored width list get width 0, so a table with more columns
-				// than m_ListColumnWidth entries does not throw and the extra columns take no
-				// space.
+				// Columns beyond the stored width list get the minimum width, so a table with more
+				// columns than m_ListColumnWidth entries does not throw and the extra columns take
+				// almost no space. A stored 0 is raised to the minimum too (as .NET does by itself;
+				// Mono throws for a width below MinimumWidth).
 				if (i < this.m_ListColumnWidth.Count)
 				{
-					Item.Columns[i].Width = this.m_ListColumnWidth[i];
+					Item.Columns[i].Width = Math.Max(this.m_ListColumnWidth[i], Item.Columns[i].MinimumWidth);
 				}
 				else
 				{
-					Item.Columns[i].Width = 0;
+					Item.Columns[i].Width = Item.Columns[i].MinimumWidth;
 				}
 				// HeaderCell.Value is dereferenced with ToString(), so every column must have a
 				// non-null header value or this loop throws.

@@ -7,7 +7,7 @@ reply AA 55 01 CMD STATUS LEN16le payload CRC (notes/JOBS_AND_PROTOCOL.md sectio
 Link 2 (--vs, default /tmp/ipic-serial/vs-dev): the DTU's sensor bus, wired to the program's VS port. On
 collect (0x20) it polls every enabled sensor with Modbus RTU function 03, stores a record and uploads
 <dtuName>-<yyyyMMdd-HHmmss>.csv (UTC wall time of the record's timestamp) to the FTP server of its comm
-parameters (0x14/0x15). Defaults: FTP 127.0.0.1:2121, user "dtu", password "dtu1234", dir "/data".
+parameters (0x14/0x15). Defaults: FTP 127.0.0.1:2121 (port: --ftp-port), user "dtu", password "dtu1234", dir "/data".
 State (parameters, clock, frame counter, records, firmware info) lives in memory, and in --state FILE
 (JSON) when given. Standard library only; run with /usr/bin/python3.
 """
@@ -15,6 +15,7 @@ import argparse, calendar, datetime, ftplib, io, json, os, re, select, struct, t
 
 BLOCK_SIZE = 256            # firmware block size announced in the 0x30 reply
 FW_MAX = 1024 * 1024        # largest firmware image accepted by 0x31
+FTP_PORT = 2121             # factory FTP port (--ftp-port)
 STR = lambda s, n: s.encode('ascii')[:n].ljust(n, b'\0')
 TXT = lambda b: b.split(b'\0')[0].decode('ascii', 'replace')
 SETS = {0x02: 16, 0x11: 8, 0x13: 64, 0x15: 136, 0x17: 17, 0x19: 7, 0x1B: 258}     # set command: payload size
@@ -41,7 +42,7 @@ def defaults():
     return {0x02: STR('DTU0001', 16),
             0x11: struct.pack('<II', 1704067200, 3600),
             0x13: STR('internet', 32) + STR('', 16) + STR('', 16),
-            0x15: STR('127.0.0.1', 16) + STR('127.0.0.1', 16) + STR('127.0.0.1', 32) + struct.pack('<H', 2121)
+            0x15: STR('127.0.0.1', 16) + STR('127.0.0.1', 16) + STR('127.0.0.1', 32) + struct.pack('<H', FTP_PORT)
             + STR('dtu', 16) + STR('dtu1234', 16) + STR('/data', 32) + struct.pack('<IH', 30, 3),
             0x17: b'\0' + STR('', 16),
             0x19: struct.pack('<BIH', 0, 9600, 10),
@@ -499,8 +500,10 @@ def main():
     ap.add_argument('--vs', default='/tmp/ipic-serial/vs-dev', help='device end of the sensor bus pty')
     ap.add_argument('--state', help='JSON file to keep the state across runs')
     ap.add_argument('--sensor-timeout', type=float, default=0.5, help='seconds to wait for each sensor')
+    ap.add_argument('--ftp-port', type=int, default=FTP_PORT, help='factory FTP port of the comm parameters')
     ap.add_argument('--fw-key', help='16-byte hex key the firmware upgrade must carry (default: not checked)')
     args = ap.parse_args()
+    globals()['FTP_PORT'] = args.ftp_port
     log('DTU stand-in: dtu=%s vs=%s state=%s' % (args.dtu, args.vs, args.state))
     DTU(args).run()
 
