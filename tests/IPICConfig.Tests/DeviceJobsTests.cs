@@ -14,7 +14,7 @@ namespace IPICConfig.Tests
     {
         private static LanguageParam Lan(DeviceBench b) => b.Field<LanguageParam>("m_LanParam");
         private static string Text(DeviceBench b, string name) => b.Field<Control>(name).Text;
-        private static void Type(DeviceBench b, string name, string text) => b.Field<Control>(name).Text = text;
+        private static void Enter(DeviceBench b, string name, string text) => b.Field<Control>(name).Text = text;
         private static string Error(DeviceBench b, string name) => b.Field<ErrorProvider>("errorProvider1").GetError(b.Field<Control>(name));
 
         // Clicks a button and waits for the reply's log line, then for the ack state to clear.
@@ -112,7 +112,7 @@ namespace IPICConfig.Tests
                 Assert.Contains("Ask: " + Lan(b).m_Tips_Reboot, b.Dialogs);
 
                 b.Connect();
-                Type(b, "TxtDTUName", "RENAMED");
+                Enter(b, "TxtDTUName", "RENAMED");
                 Run(b, "BtnSet_DTUName", Lan(b).m_Tips_ParamSetOK);
                 Run(b, "BtnRestoreFactory", Lan(b).m_Tips_DeviceRestoreFactoryOK);
                 Assert.False(b.Field<bool>("m_IsPortOpened_SP"));
@@ -127,12 +127,12 @@ namespace IPICConfig.Tests
             using (var b = new DeviceBench())
             {
                 b.Connect();
-                Type(b, "TxtDTUName", "Bench-DTU 7");
+                Enter(b, "TxtDTUName", "Bench-DTU 7");
                 Run(b, "BtnSet_DTUName", Lan(b).m_Tips_ParamSetOK);
-                Type(b, "TxtDTUName", "");
+                Enter(b, "TxtDTUName", "");
                 Run(b, "BtnRead_DTUName", Lan(b).m_Tips_DTUName + "Bench-DTU 7");
                 Assert.Equal("Bench-DTU 7", Text(b, "TxtDTUName"));
-                Type(b, "TxtDTUName", "ABCDEFGHIJKLMNOPQ");      // 17 characters: one too many
+                Enter(b, "TxtDTUName", "ABCDEFGHIJKLMNOPQ");      // 17 characters: one too many
                 Rejected(b, "BtnSet_DTUName", "TxtDTUName");
 
                 var dtp = b.Field<UIDatetimePicker>("DTP_SysTime");
@@ -144,12 +144,12 @@ namespace IPICConfig.Tests
                 dtp.Value = new DateTime(2100, 1, 1);
                 Rejected(b, "BtnSet_SysTime", "DTP_SysTime");
 
-                Type(b, "TxtFrameCount", "305419896");
+                Enter(b, "TxtFrameCount", "305419896");
                 Run(b, "BtnSet_FrameCount", Lan(b).m_Tips_ParamSetOK);
-                Type(b, "TxtFrameCount", "");
+                Enter(b, "TxtFrameCount", "");
                 Run(b, "BtnRead_FrameCount", Lan(b).m_Tips_FrameCount + "305419896");
                 Assert.Equal("305419896", Text(b, "TxtFrameCount"));
-                Type(b, "TxtFrameCount", "-1");
+                Enter(b, "TxtFrameCount", "-1");
                 Rejected(b, "BtnSet_FrameCount", "TxtFrameCount");
             }
         }
@@ -162,17 +162,17 @@ namespace IPICConfig.Tests
                 b.Connect();
                 var start = b.Field<UIDatetimePicker>("DTP_CollectStartTime");
                 start.Value = new DateTime(2025, 2, 3, 4, 5, 6);
-                Type(b, "TxtCollectInterval", "600");
+                Enter(b, "TxtCollectInterval", "600");
                 Run(b, "BtnSet_CollectParam", Lan(b).m_Tips_ParamSetOK);
                 start.Value = new DateTime(2001, 1, 1);
-                Type(b, "TxtCollectInterval", "");
+                Enter(b, "TxtCollectInterval", "");
                 Run(b, "BtnRead_CollectParam", Lan(b).m_Tips_CollectStartTime + "2025-02-03 04:05:06");
                 Assert.Equal(new DateTime(2025, 2, 3, 4, 5, 6), start.Value);
                 Assert.Equal("600", Text(b, "TxtCollectInterval"));
 
-                Type(b, "TxtCollectInterval", "59");
+                Enter(b, "TxtCollectInterval", "59");
                 Rejected(b, "BtnSet_CollectParam", "TxtCollectInterval");
-                Type(b, "TxtCollectInterval", "604800");
+                Enter(b, "TxtCollectInterval", "604800");
                 start.Value = DateTime.Now.AddDays(8);
                 Rejected(b, "BtnSet_CollectParam", "DTP_CollectStartTime");
             }
@@ -184,26 +184,26 @@ namespace IPICConfig.Tests
             using (var b = new DeviceBench())
             {
                 b.Connect();
-                Type(b, "TxtAPN", "cmnet"); Type(b, "TxtUserName_APN", ""); Type(b, "TxtPassword_APN", "lost");
+                Enter(b, "TxtAPN", "cmnet"); Enter(b, "TxtUserName_APN", ""); Enter(b, "TxtPassword_APN", "lost");
                 Run(b, "BtnSet_APNParam", Lan(b).m_Tips_ParamSetOK);
                 Assert.Equal("", Text(b, "TxtPassword_APN"));     // no user: the password is cleared too
-                Type(b, "TxtUserName_APN", "user1"); Type(b, "TxtPassword_APN", "pw1");
+                Enter(b, "TxtUserName_APN", "user1"); Enter(b, "TxtPassword_APN", "pw1");
                 Run(b, "BtnSet_APNParam", Lan(b).m_Tips_ParamSetOK);
-                Type(b, "TxtAPN", ""); Type(b, "TxtUserName_APN", ""); Type(b, "TxtPassword_APN", "");
+                Enter(b, "TxtAPN", ""); Enter(b, "TxtUserName_APN", ""); Enter(b, "TxtPassword_APN", "");
                 Run(b, "BtnRead_APNParam", Lan(b).m_Tips_APN + "cmnet");
                 Assert.Equal(new[] { "cmnet", "user1", "pw1" }, new[] { "TxtAPN", "TxtUserName_APN", "TxtPassword_APN" }.Select(n => Text(b, n)));
-                Type(b, "TxtAPN", new string('a', 33));
+                Enter(b, "TxtAPN", new string('a', 33));
                 Rejected(b, "BtnSet_APNParam", "TxtAPN");
 
                 var sms = b.Field<UIComboBox>("CbBSMSEnabled");
                 Assert.False(b.Field<Control>("TxtSMSCenterNumber").Enabled);      // disabled while SMS is off
                 sms.SelectedIndex = 1;
-                Type(b, "TxtSMSCenterNumber", "8613800138000");
+                Enter(b, "TxtSMSCenterNumber", "8613800138000");
                 Rejected(b, "BtnSet_SMSParam", "TxtSMSCenterNumber");
-                Type(b, "TxtSMSCenterNumber", "+8613800138000");
+                Enter(b, "TxtSMSCenterNumber", "+8613800138000");
                 Run(b, "BtnSet_SMSParam", Lan(b).m_Tips_ParamSetOK);
                 sms.SelectedIndex = 0;
-                Type(b, "TxtSMSCenterNumber", "");
+                Enter(b, "TxtSMSCenterNumber", "");
                 Run(b, "BtnRead_SMSParam", Lan(b).m_Tips_DataStr_SMSCenterNumber + "+8613800138000");
                 Assert.Equal(1, sms.SelectedIndex);
                 Assert.True(b.Field<Control>("TxtSMSCenterNumber").Enabled);
@@ -222,14 +222,14 @@ namespace IPICConfig.Tests
                 foreach (var (box, bad) in new[] { ("TxtDir_Ftp", "data"), ("TxtDir_Ftp", "/a//b"), ("TxtDir_Ftp", "/a/b/c/d/e/f/g/h"), ("TxtDNS1", "127.0.0"),
                                                    ("TxtPort_Ftp", "0"), ("TxtConnectTimeout", "5"), ("TxtReConnectTimes", "11") })
                 {
-                    for (int i = 0; i < boxes.Length; i++) Type(b, boxes[i], good[i]);
-                    Type(b, box, bad);
+                    for (int i = 0; i < boxes.Length; i++) Enter(b, boxes[i], good[i]);
+                    Enter(b, box, bad);
                     Rejected(b, "BtnSet_ComParam", box);
                 }
-                for (int i = 0; i < boxes.Length; i++) Type(b, boxes[i], good[i]);
+                for (int i = 0; i < boxes.Length; i++) Enter(b, boxes[i], good[i]);
                 Run(b, "BtnSet_ComParam", Lan(b).m_Tips_ParamSetOK);
                 Assert.Equal("/up/load", b.Field<DeviceParam_ComParam>("m_ComParam").m_DataStr_Dir_Ftp);
-                foreach (string box in boxes) Type(b, box, "");
+                foreach (string box in boxes) Enter(b, box, "");
                 Run(b, "BtnRead_ComParam", Lan(b).m_Tips_Dir_Ftp + "/up/load");
                 Assert.Equal(good, boxes.Select(n => Text(b, n)));
             }
@@ -242,12 +242,12 @@ namespace IPICConfig.Tests
             {
                 b.Connect();
                 b.Field<UIComboBox>("CbBSensorBaudrate").SelectedItem = "19200";
-                Type(b, "TxtSensorPowerOnStartTime", "20");
+                Enter(b, "TxtSensorPowerOnStartTime", "20");
                 Run(b, "BtnSet_SensorParam_Basic", Lan(b).m_Tips_ParamSetOK);
                 b.Field<UIComboBox>("CbBSensorBaudrate").SelectedItem = "9600";
                 Run(b, "BtnRead_SensorParam_Basic", Lan(b).m_Tips_SensorBaudrate + "19200");
                 Assert.Equal(new[] { "19200", "20" }, new[] { "CbBSensorBaudrate", "TxtSensorPowerOnStartTime" }.Select(n => Text(b, n)));
-                Type(b, "TxtSensorPowerOnStartTime", "121");
+                Enter(b, "TxtSensorPowerOnStartTime", "121");
                 Rejected(b, "BtnSet_SensorParam_Basic", "TxtSensorPowerOnStartTime");
 
                 var grid = b.Field<DataGridView>("DGV_SensorList");
