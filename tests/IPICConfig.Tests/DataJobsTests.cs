@@ -41,8 +41,8 @@ namespace IPICConfig.Tests
             timer.Start();
         }
 
-        // Double-clicks the advanced-mode label; the login dialog gets name and password and its OK (then Cancel,
-        // which closes it when the check refused the login).
+        // Runs the advanced-mode label's double-click handler; the login dialog gets name and password and its OK
+        // (then Cancel, which closes it when the check refused the login).
         private static void Login(DeviceBench b, string password = "000000000000")
         {
             OnModal(f => f is Dlg_Login, f =>
@@ -125,6 +125,13 @@ namespace IPICConfig.Tests
                 Run(b, "BtnFtpDataCheck_VS", Lan(b).m_Tips_Ftp_NeedUploadFirst);
                 try
                 {
+                    // VSParam.Current is shared by every window of this test process, and each bench start (no ini
+                    // file) adds the 64 default rows to it again: start from one default table, as a new process does.
+                    var defaults = new VSParam();
+                    defaults.SetDefault();
+                    defaults.Save();
+                    VSParam.Current.Load();
+                    VSParam.Current.LoadList_FromStr();
                     OnModal(f => f is Dlg_Setting_VS, f =>
                     {
                         Of<UIRadioButton>(f, "RBtnDataType_Specify").Checked = true;
