@@ -523,21 +523,7 @@ namespace DalriDor
         /// </summary>
         public static byte[] ConvertHexStr2HexArray_H(String DataStr, ref bool Result)
         {
-            String HexStr = DataStr.Replace(" ", "");
-            if (HexStr.Length % 2 != 0 || !IsHexStr(HexStr))
-            {
-                Result = false;
-                return new byte[0];
-            }
-
-            byte[] ArrayReturn = new byte[HexStr.Length / 2];
-            for (int i = 0; i < ArrayReturn.Length; i++)
-            {
-                ArrayReturn[i] = Convert.ToByte(HexStr.Substring(i * 2, 2), 16);
-            }
-
-            Result = true;
-            return ArrayReturn;
+            return MinoLin.MinoLin_API.ConvertStrDataToArray(DataStr, ref Result);
         }
 
         /// <summary>

@@ -159,7 +159,7 @@ namespace DalriDor
         /// </summary>
         public bool SendCMD_ByCurrentThread(byte[] ArrayData)
         {
-            return this.SendData(ArrayData, BitConverter.ToString(ArrayData).Replace("-", " "));
+            return this.SendData(ArrayData, DalriDor_API.ConvertHexArray2HexStr(ArrayData, true));
         }
         /// <summary>
         /// 在调用者的线程中直接发送ASCII文本（原样发送，不加换行），DataSend回调得到原文本
@@ -222,7 +222,7 @@ namespace DalriDor
                     TempLen = this.m_SerialPort.Read(ReadBuf, 0, TempLen);
                     byte[] ArrayData = new byte[TempLen];
                     Array.Copy(ReadBuf, ArrayData, TempLen);
-                    this.Send_DataRecieved_ToParent(BitConverter.ToString(ArrayData).Replace("-", " "), ArrayData);
+                    this.Send_DataRecieved_ToParent(DalriDor_API.ConvertHexArray2HexStr(ArrayData, true), ArrayData);
                 }
                 catch (Exception E)
                 {

@@ -1073,7 +1073,8 @@ namespace DalriDor
             return IsDataValid_UInt64(EProvider, UTxtParam, ValueName, 10);
         }
 
-        public static bool IsDataValid_Int64(ErrorProvider EProvider, Sunny.UI.UIRichTextBox URTxtParam, string ValueName, int FromBase)
+        // 64位整型数据检测的公共部分：去空格后按 FromBase 解析为 Int64 / UInt64；只检查能否解析、是否在类型范围内
+        private static bool IsDataParsed_64(string DataStr, bool IsUnsigned, int FromBase)
         {
             if (m_LanType == Galralix_LanguageType.Language_Null)
             {
@@ -1083,82 +1084,47 @@ namespace DalriDor
 
             try
             {
-                // Only parsing in the given base and fitting the Int64 range are checked.
-                Convert.ToInt64(URTxtParam.Text.Trim(), FromBase);
+                if (IsUnsigned) Convert.ToUInt64(DataStr.Trim(), FromBase);
+                else Convert.ToInt64(DataStr.Trim(), FromBase);
                 return true;
             }
             catch (Exception e)
             {
                 Debug.WriteLine("\r\n" + string.Format("Error：{0}", e.ToString()) + "\r\n");
-                SetError(EProvider, URTxtParam, ValueName + m_Tips_InputError_Format);
                 return false;
             }
+        }
+
+        public static bool IsDataValid_Int64(ErrorProvider EProvider, Sunny.UI.UIRichTextBox URTxtParam, string ValueName, int FromBase)
+        {
+            if (IsDataParsed_64(URTxtParam.Text, false, FromBase))
+                return true;
+            SetError(EProvider, URTxtParam, ValueName + m_Tips_InputError_Format);
+            return false;
         }
 
         public static bool IsDataValid_Int64(ErrorProvider EProvider, Sunny.UI.UITextBox UTxtParam, string ValueName, int FromBase)
         {
-            if (m_LanType == Galralix_LanguageType.Language_Null)
-            {
-                // 默认中文界面
-                LoadTipStr(Galralix_LanguageType.Language_CH);
-            }
-
-            try
-            {
-                // Only parsing in the given base and fitting the Int64 range are checked.
-                Convert.ToInt64(UTxtParam.Text.Trim(), FromBase);
+            if (IsDataParsed_64(UTxtParam.Text, false, FromBase))
                 return true;
-            }
-            catch (Exception e)
-            {
-                Debug.WriteLine("\r\n" + string.Format("Error：{0}", e.ToString()) + "\r\n");
-                SetError(EProvider, UTxtParam, ValueName + m_Tips_InputError_Format);
-                return false;
-            }
+            SetError(EProvider, UTxtParam, ValueName + m_Tips_InputError_Format);
+            return false;
         }
 
         public static bool IsDataValid_UInt64(ErrorProvider EProvider, Sunny.UI.UIRichTextBox URTxtParam, string ValueName, int FromBase)
         {
-            if (m_LanType == Galralix_LanguageType.Language_Null)
-            {
-                // 默认中文界面
-                LoadTipStr(Galralix_LanguageType.Language_CH);
-            }
-
-            try
-            {
-                // Only parsing in the given base and fitting the UInt64 range are checked.
-                Convert.ToUInt64(URTxtParam.Text.Trim(), FromBase);
+            if (IsDataParsed_64(URTxtParam.Text, true, FromBase))
                 return true;
-            }
-            catch (Exception e)
-            {
-                Debug.WriteLine("\r\n" + string.Format("Error：{0}", e.ToString()) + "\r\n");
-                SetError(EProvider, URTxtParam, ValueName + m_Tips_InputError_Format);
-                return false;
-            }
+            SetError(EProvider, URTxtParam, ValueName + m_Tips_InputError_Format);
+            return false;
         }
 
         public static bool IsDataValid_UInt64(ErrorProvider EProvider, Sunny.UI.UITextBox UTxtParam, string ValueName, int FromBase)
         {
-            if (m_LanType == Galralix_LanguageType.Language_Null)
-            {
-                // 默认中文界面
-                LoadTipStr(Galralix_LanguageType.Language_CH);
-            }
-
-            try
-            {
-                // Only parsing in the given base and fitting the UInt64 range are checked.
-                Convert.ToUInt64(UTxtParam.Text.Trim(), FromBase);
+            if (IsDataParsed_64(UTxtParam.Text, true, FromBase))
                 return true;
-            }
-            catch (Exception e)
-            {
-                Debug.WriteLine("\r\n" + string.Format("Error：{0}", e.ToString()) + "\r\n");
-                SetError(EProvider, UTxtParam, ValueName + m_Tips_InputError_Format);
-                return false;
-            }
+            SetError(EProvider, UTxtParam, ValueName + m_Tips_InputError_Format);
+            return false;
         }
 
         // 类型：[输入文本]-字节序 数据解析顺序 输入1:1234 2:4321 3:2143 4:3412 8:87654321-43218765
