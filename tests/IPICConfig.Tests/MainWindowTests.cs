@@ -64,17 +64,7 @@ namespace IPICConfig.Tests
             return f;
         }
 
-        private static bool Pump(Func<bool> cond, int ms = 5000)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (!cond())
-            {
-                if (DateTime.Now > end) return false;
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return true;
-        }
+        private static bool Pump(Func<bool> cond, int ms = 5000) => DeviceBench.Pump(cond, ms);
 
         private static T Get<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
