@@ -31,7 +31,7 @@ namespace IPICConfig
                         if (m_Str_RxCmd.Equals(DeviceCmd_Collecter.RxCmd_SendToSensor))
                         {
                             //使能2.3.2
-                            SetControlEnable_UserCmd_Sensor(true);
+                            BeginInvoke(new Action<bool>(SetControlEnable_UserCmd_Sensor), true);
                         }
 
                         //显示数据
@@ -376,7 +376,7 @@ namespace IPICConfig
                                 {
                                     // The connect button handler is reused with null arguments, so
                                     // it must not depend on sender or e.
-                                    OnBtnConnect(null, null);
+                                    BeginInvoke(new EventHandler(OnBtnConnect), null, null);
                                 }
                                 #endregion
                             }
@@ -390,7 +390,7 @@ namespace IPICConfig
 
                                 if (m_IsPortOpened_SP)
                                 {
-                                    OnBtnConnect(null, null);
+                                    BeginInvoke(new EventHandler(OnBtnConnect), null, null);
                                 }
                                 #endregion
                             }
@@ -2461,13 +2461,13 @@ namespace IPICConfig
 
                                         m_IsQuit = false;
 
-                                        ProcessBar_Progress_FW_StepMax();
+                                        BeginInvoke(new MethodInvoker(ProcessBar_Progress_FW_StepMax));
 
                                         // On completion the update flag is cleared and the
                                         // controls are re-enabled. m_IsQuit stays false so that
                                         // StopUpdate is not called.
                                         m_Started_Update = false;
-                                        SetControlEnable_FWUG(true);
+                                        BeginInvoke(new Action<bool>(SetControlEnable_FWUG), true);
                                         ResetAckCheckParam();
                                     }
                                     else
@@ -2496,7 +2496,7 @@ namespace IPICConfig
                                 m_IsQuit = false;
 
                                 m_Started_Update = false;
-                                SetControlEnable_FWUG(true);
+                                BeginInvoke(new Action<bool>(SetControlEnable_FWUG), true);
                                 SetTimerStatus(Timer_CmdAckCheck, false);
                                 SetTimerStatus(Timer_CmdAckCheck_FWUG, false);
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Sunny.UI;
@@ -97,27 +98,42 @@ namespace IPICConfig.Tests
             }
         }
 
+        // Reboot, factory reset and an upgrade each end by closing the port. Their replies arrive on the serial
+        // reader thread, yet the three logs and the connect button change on the window's thread alone.
         [Fact]
-        public void RebootAndFactoryReset_AskFirst_ThenDropThePort()
+        public void RebootFactoryResetAndUpgrade_AskFirst_ThenDropThePortOnTheWindowThread()
         {
             using (var b = new DeviceBench())
             {
+                var threads = new List<int>();
+                EventHandler record = (s, e) => { lock (threads) threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); };
+                foreach (string log in new[] { "URTxtProductInfor", "URTxtProductInfor_DM", "URTxtProductInfor_Sensor" })
+                    b.Field<UIRichTextBox>(log).RichTextBox.TextChanged += record;
+                b.Field<Control>("BtnConnect").TextChanged += record;
+                Func<bool> closed = () => b.WaitFor(() => !b.Field<bool>("m_IsPortOpened_SP"), 5000);
+
                 b.Connect();
                 b.AnswerYes = false;
                 b.Click("BtnRebootDevice");
                 Assert.False(b.Field<bool>("m_IsNeedCheckAck"));
                 b.AnswerYes = true;
                 Run(b, "BtnRebootDevice", Lan(b).m_Tips_DeviceRebootOK);
-                Assert.False(b.Field<bool>("m_IsPortOpened_SP"));
+                Assert.True(closed(), "port still open after the reboot");
                 Assert.Contains("Ask: " + Lan(b).m_Tips_Reboot, b.Dialogs);
 
                 b.Connect();
                 Enter(b, "TxtDTUName", "RENAMED");
                 Run(b, "BtnSet_DTUName", Lan(b).m_Tips_ParamSetOK);
                 Run(b, "BtnRestoreFactory", Lan(b).m_Tips_DeviceRestoreFactoryOK);
-                Assert.False(b.Field<bool>("m_IsPortOpened_SP"));
+                Assert.True(closed(), "port still open after the factory reset");
                 b.Connect();
                 Assert.Equal("DTU0001", Text(b, "TxtDTUName"));
+
+                FirmwareAndSensorTests.LoadFirmware(b, "fw.bin", FirmwareAndSensorTests.RandomBytes(300), "V1.0.1");
+                b.Click("BtnStart_FirmwareUpgrade");
+                b.WaitLog(Lan(b).m_Tips_UGOK_UG, 20000);
+                Assert.True(closed(), "port still open after the upgrade");
+                lock (threads) Assert.Equal(new[] { System.Threading.Thread.CurrentThread.ManagedThreadId }, threads.Distinct());
             }
         }
 

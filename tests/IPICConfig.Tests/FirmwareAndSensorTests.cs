@@ -23,7 +23,7 @@ namespace IPICConfig.Tests
         private static void Type(DeviceBench b, string name, string text) => b.Field<Control>(name).Text = text;
 
         // Loads a firmware file the way the file button does after its dialog, and types version and key.
-        private static void LoadFirmware(DeviceBench b, string fileName, byte[] data, string version)
+        internal static void LoadFirmware(DeviceBench b, string fileName, byte[] data, string version)
         {
             string path = Path.Combine(b.Dir, fileName);
             File.WriteAllBytes(path, data);
@@ -33,7 +33,7 @@ namespace IPICConfig.Tests
             Type(b, "TxtFileKey_FW", Key);
         }
 
-        private static byte[] RandomBytes(int size)
+        internal static byte[] RandomBytes(int size)
         {
             var data = new byte[size];
             new Random(size).NextBytes(data);
