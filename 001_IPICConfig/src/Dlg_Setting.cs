@@ -6,6 +6,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Sunny.UI;
+using Sunny.UI.Win32;
 
 namespace IPICConfig
 {

@@ -304,9 +304,9 @@ namespace IPICConfig
         }
 
         /// <summary>
-        /// This toggles the mode. A valid stored key (factory mode) is cleared, which selects user
-        /// mode. Otherwise a new key is generated and stored, which selects factory mode. The
-        /// settings are saved at once, so the choice persists.
+        /// This toggles the mode. A valid stored key is cleared, which selects factory mode.
+        /// Otherwise a new key is generated and stored, which selects custom mode. The settings are
+        /// saved at once, so the choice persists.
         /// </summary>
         private void OnBtnSWModeSwitch(object sender, EventArgs e)
         {

@@ -331,32 +331,24 @@ namespace IPICConfig
             saveFileDialog.Filter = "Txt File(*.txt)|*.txt";
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                SaveControlTextToTXTFile(URTxt, saveFileDialog.FileName);
-            }
-        }
-
-        /// <summary>
-        /// 保存控件的字符串到所选的txt文件（追加）
-        /// </summary>
-        private void SaveControlTextToTXTFile(Sunny.UI.UIRichTextBox URTxt, string FileName)
-        {
-            try
-            {
-                FileInfo FileInfo1 = new FileInfo(FileName);
-                if (!Directory.Exists(FileInfo1.DirectoryName))
+                try
                 {
-                    Directory.CreateDirectory(FileInfo1.DirectoryName);
+                    FileInfo FileInfo1 = new FileInfo(saveFileDialog.FileName);
+                    if (!Directory.Exists(FileInfo1.DirectoryName))
+                    {
+                        Directory.CreateDirectory(FileInfo1.DirectoryName);
+                    }
+                    StreamWriter Sw_File = new StreamWriter(FileInfo1.FullName, true, Encoding.UTF8)
+                    {
+                        AutoFlush = true
+                    };
+                    Sw_File.WriteLine(URTxt.Text.Replace("\n", Environment.NewLine));
+                    Sw_File.Close();
                 }
-                StreamWriter Sw_File = new StreamWriter(FileInfo1.FullName, true, Encoding.UTF8)
+                catch (Exception ex)
                 {
-                    AutoFlush = true
-                };
-                Sw_File.WriteLine(URTxt.Text.Replace("\n", Environment.NewLine));
-                Sw_File.Close();
-            }
-            catch (Exception ex)
-            {
-                DalriDor_SunnyUI.ShowErrorDlg(m_LanParam.m_Tips_DataSaveError + ex.ToString());
+                    DalriDor_SunnyUI.ShowErrorDlg(m_LanParam.m_Tips_DataSaveError + ex.ToString());
+                }
             }
         }
 

@@ -4,6 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DalriDor;
 using Sunny.UI;
+using Sunny.UI.Win32;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
 using System.Data.SQLite;

@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 
 
+using Galralix_PGSDC;
 using MinoLin;
 
 namespace DalriDor

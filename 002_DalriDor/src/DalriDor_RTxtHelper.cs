@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Galralix_PGSDC;
 using System.Drawing;
 using System.Diagnostics;
 

@@ -16,7 +16,7 @@ namespace Sunny.UI
     // in the program): the dialogs show for real.
     public static class UIDialogHook
     {
-        public static Func<string, string, bool> Answer;
+        internal static Func<string, string, bool> Answer;
 
         // true when the hook took the call; answer is its reply.
         internal static bool Take(string kind, string text, out bool answer)

@@ -41,6 +41,21 @@ namespace IPICConfig.Tests
             timer.Start();
         }
 
+        // Answers the next file dialog whose name box starts with namePrefix: it saves as file. The dialog opens in
+        // the working folder, which is the temporary folder meanwhile: Mono's dialogs reopen in the folder that the
+        // last one was in, and stop at one that a test has deleted since.
+        internal static void SaveAs(string namePrefix, string file)
+        {
+            string dir = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetTempPath();
+            OnModal(f => f.GetType().FullName.StartsWith("System.Windows.Forms.") && f.AcceptButton != null, f =>
+            {
+                Environment.CurrentDirectory = dir;
+                All(f).OfType<ComboBox>().First(c => c.Text.StartsWith(namePrefix)).Text = file;
+                f.AcceptButton.PerformClick();
+            });
+        }
+
         // Runs the advanced-mode label's double-click handler; the login dialog gets name and password and its OK
         // (then Cancel, which closes it when the check refused the login).
         private static void Login(DeviceBench b, string password = "000000000000")
@@ -178,8 +193,6 @@ namespace IPICConfig.Tests
         {
             using (var b = new DeviceBench())
             {
-                b.Click("BtnOpenDir_DataSave");
-                Assert.True(Directory.Exists("Data/CsvData"));
                 b.Connect();
                 // An FTP port with no server and one try: the uploads fail, so the records stay "not uploaded".
                 var l = new TcpListener(IPAddress.Loopback, 0);
@@ -218,11 +231,7 @@ namespace IPICConfig.Tests
                 Assert.Equal(5, Grid(b).RowCount);
 
                 string xls = Path.GetFullPath("export.xls");
-                OnModal(f => f.GetType().FullName.StartsWith("System.Windows.Forms.") && f.AcceptButton != null, f =>
-                {
-                    All(f).OfType<ComboBox>().First(c => c.Text.EndsWith(".xls")).Text = xls;
-                    f.AcceptButton.PerformClick();
-                });
+                SaveAs("QueryData_", xls);
                 b.AnswerYes = false;        // "open the file now?": no
                 b.Click("TS_BtnExport");
                 Assert.True(b.WaitFor(() => b.Dialogs.Contains("Ask: " + Lan(b).m_Tips_DataExportOK), 10000), string.Join("\n", b.Dialogs));

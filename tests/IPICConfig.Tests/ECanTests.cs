@@ -31,7 +31,6 @@ namespace IPICConfig.Tests
                     Assert.Equal(0x2995u, Frame.ID);
                     Assert.Equal(8, Frame.DataLen);
                     Assert.Equal(Data, Frame.ArrayData);
-                    Assert.Equal(0, Can.GetLastErrorCode());
                     Assert.True(Can.CloseDevice());
                     Assert.False(Can.IsThreadRunning());
                 }

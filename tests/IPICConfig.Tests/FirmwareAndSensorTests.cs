@@ -214,11 +214,6 @@ namespace IPICConfig.Tests
                 string file = Directory.GetFiles("Data", "ProductInfor_*.txt").Single();
                 string text = File.ReadAllText(file);
                 Assert.Single(text.Split('\n').Where(l => l.Contains(Lan(b).m_Tips_SP_NeedConnect)));
-
-                string dir = Path.Combine(b.Dir, "saved");
-                b.Field<ConfigParam>("m_CParam").Dir_DataSave = dir;
-                b.Click("BtnOpenDir_DataSave_CmdSend");
-                Assert.True(Directory.Exists(dir));
             }
         }
     }

@@ -242,10 +242,9 @@ namespace IPICConfig.Tests
             Log("resumed");
             Assert.True(Pump(() => LogText.Contains("resumed")));
 
-            // The save button's handler asks for the file name first; this is its write step.
-            string file = Path.Combine(m_Dir, "logs", "view.txt");
-            m_Frame.GetType().GetMethod("SaveControlTextToTXTFile", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(m_Frame, new object[] { Get<UIRichTextBox>("URTxtProductInfor"), file });
+            string file = Path.Combine(m_Dir, "view.txt");
+            DataJobsTests.SaveAs("ProductInfor_", file);
+            Click(m_Frame, "TS_BtnSave_ProductInfor");
             string saved = File.ReadAllText(file);
             Assert.Contains("first line", saved);
             Assert.Contains("resumed", saved);
@@ -276,8 +275,8 @@ namespace IPICConfig.Tests
             m_Dialogs.Clear();
             File.WriteAllText(Path.Combine(m_Dir, "IPICConfig Instruction-CN.pdf"), "%PDF-1.4\n");
             Click(m_Frame, "USBtnHelp");
-            // Opened by the desktop's viewer, or (no viewer here) its own error dialog.
-            Assert.All(m_Dialogs, d => Assert.StartsWith("Error: 文件（程序）无法打开！", d));
+            // This machine has no viewer: the program's own error dialog.
+            Assert.StartsWith("Error: 文件（程序）无法打开！", Assert.Single(m_Dialogs));
         }
     }
 }

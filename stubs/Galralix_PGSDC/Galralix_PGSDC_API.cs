@@ -1,3 +1,4 @@
+// Stand-in for the maker's Galralix_PGSDC library (not one of the three parts; it can't be had): the one check DalriDor calls.
 using System;
 
 namespace Galralix_PGSDC
