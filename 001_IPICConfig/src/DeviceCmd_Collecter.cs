@@ -619,15 +619,15 @@ namespace IPICConfig
             int intHigh = intPart / 100;                 // 111 / 100 = 1
             int intLow = intPart % 100;                  // 111 % 100 = 11
 
-            // Rounding is done on its own for each field. A fraction of 0.996 makes fracInt 100,
+            // Rounding is done once to three decimals. A fraction of 0.9995 makes fracInt 100,
             // which does not fit in two BCD digits.
-            int fracInt = (int)Math.Round(fracVal * 100);  // 0.4857 * 100 ≈ 49
+            int fracInt = (int)Math.Round(fracVal * 1000) / 10;  // 0.4857 * 1000 ≈ 486 → 48
             int frac3 = (int)Math.Round(fracVal * 1000) % 10; // 0.4857 * 1000 = 485.7 → 486 → 取6
 
             // Sign is bit 4 of byte 1.
             byte byte1 = (byte)(((isNegative ? 1 : 0) << 4) | (intHigh & 0x0F));
-            byte byte2 = (byte)(intLow & 0xFF);
-            byte byte3 = (byte)(((fracInt / 16) << 4) | (fracInt % 16));      // 小数前两位
+            byte byte2 = (byte)(((intLow / 10) << 4) | (intLow % 10));
+            byte byte3 = (byte)(((fracInt / 10) << 4) | (fracInt % 10));      // 小数前两位
             byte byte4 = (byte)(((frac3 / 16) << 4) | (frac3 % 16));          // 小数第三位
 
             return new byte[] { byte1, byte2, byte3, byte4 };

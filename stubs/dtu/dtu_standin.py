@@ -51,12 +51,10 @@ def defaults():
 
 
 def decode_value(b):
-    """Inverse of the sensor's 4-byte value: b0 = sign<<4 | hundreds, b1 = whole % 100,
-    b2 = round(frac*100), b3 = round(frac*1000) % 10. The thousandths are the value ending in b3 nearest
-    to 10*b2; with b3 == 5 both neighbours fit and the larger is taken (may be 0.01 off)."""
-    c = 10 * b[2] + b[3]
-    milli = max(0, min((c - 10, c), key=lambda v: (abs(v - 10 * b[2]), -v)))
-    v = (b[0] & 0x0F) * 100 + b[1] + milli / 1000.0
+    """Inverse of the sensor's 4-byte value: b0 = sign<<4 | hundreds, b1 = tens and units in BCD,
+    b2 = tenths and hundredths in BCD, b3 = thousandths."""
+    bcd = lambda x: (x >> 4) * 10 + (x & 0x0F)
+    v = (b[0] & 0x0F) * 100 + bcd(b[1]) + (bcd(b[2]) * 10 + b[3]) / 1000.0
     return -v if b[0] & 0x10 else v
 
 

@@ -96,5 +96,12 @@ namespace IPICConfig.Tests
                 Assert.Equal(2, (int)sheet.GetRow(1).LastCellNum);
             }
         }
+
+        // A simulated sensor value goes out as packed BCD, its fraction rounded once to three decimals.
+        [Fact]
+        public void VsSensorValue_IsPackedBcd()
+        {
+            Assert.Equal(new byte[] { 0x01, 0x11, 0x48, 0x06 }, DeviceCmd_Collecter.GetByteArray_Float_CX300B(111.4857));
+        }
     }
 }
