@@ -105,6 +105,20 @@ namespace IPICConfig
                 m_Array_Data = MinoLin_API.ConvertStrDataToArray(m_Str_Data, ref RetValue);
                 m_CheckCode = Convert.ToInt32(m_Str_CheckCode, 16);
 
+                if ((m_Str_Data.Length != m_DataLength * 2) || (m_Array_Data.Length != m_DataLength))
+                {
+                    return;
+                }
+                int Sum = m_DataLength + (int)(m_AddressOffset >> 8) + (int)(m_AddressOffset & 0xFF) + m_CMDType + m_CheckCode;
+                foreach (byte b in m_Array_Data)
+                {
+                    Sum += b;
+                }
+                if ((Sum & 0xFF) != 0)
+                {
+                    return;
+                }
+
                 // The base is reset here. Data records get their real base from SetAddressBase
                 // once the file loader knows the preceding type-04 record.
                 m_AddressBase = 0;
