@@ -628,11 +628,17 @@ namespace IPICConfig
             // this text.
             string startStr = "03000000";
             int startIndex = m_DataStr_Cached_VS.IndexOf(startStr);
-            while (startIndex > 1)
+            while (startIndex >= 0)
             {
-                // startIndex - 2 takes in the one-byte address in front of the marker. The loop
-                // runs only when startIndex > 1, so a marker at index 0 or 1 is not parsed. It
-                // stays in the cache until more data arrives in front of it.
+                if (startIndex < 2)
+                {
+                    m_DataStr_Cached_VS = m_DataStr_Cached_VS.Substring(startIndex + 1);
+                    startIndex = m_DataStr_Cached_VS.IndexOf(startStr);
+                    continue;
+                }
+                // startIndex - 2 takes in the one-byte address in front of the marker. A marker
+                // at index 0 or 1 has no full address in front of it, so it is not parsed and
+                // is dropped from the cache.
                 string dataStr_Need = m_DataStr_Cached_VS.Substring(startIndex - 2);
                 int dataLength_Need = 16;
                 if (dataStr_Need.Length >= dataLength_Need)

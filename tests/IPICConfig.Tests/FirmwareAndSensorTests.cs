@@ -160,6 +160,12 @@ namespace IPICConfig.Tests
                 b.WaitLog(rx + "0103080001");
                 Assert.Contains("01 03 00 00 00 04 44 09", b.Log);
                 b.Field<UICheckBox>("ChKAddCRC16_CmdSend_Sensor").Checked = false;
+                // A request that lost its address byte gets no answer; the next request is still answered.
+                Type(b, "TxtUserCmd2_CmdSend_Sensor", "03 00 00 00 04");
+                b.ClearLog();
+                b.Click("BtnSend_UserCmd2_CmdSend_Sensor");
+                b.WaitLog(Lan(b).m_Tips_StatusCodeStr_Error_TimeOut);
+                Assert.True(b.WaitFor(() => b.Field<Control>("BtnSend_UserCmd2_CmdSend_Sensor").Enabled, 3000));
                 Type(b, "TxtUserCmd2_CmdSend_Sensor", "02 03 00 00 00 0E C4 3D");
                 b.ClearLog();
                 b.Click("BtnSend_UserCmd2_CmdSend_Sensor");
