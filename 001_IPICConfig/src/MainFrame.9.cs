@@ -586,10 +586,17 @@ namespace IPICConfig
                 TxParam2[i] = (byte)(Convert.ToBoolean(DGV_SensorList.Rows[i].Cells[1].Value) ? 0x01 : 0x00);
                 // Convert.ToUInt16 rounds to the nearest value rather than truncating. For
                 // example, 2.5 becomes 250, stored as FA 00, little-endian low byte first.
-                byte[] TmpByteArray = BitConverter.GetBytes(Convert.ToUInt16(Convert.ToSingle(DGV_SensorList.Rows[i].Cells[2].Value) * 100));
-                TxParam3[i * 2] = TmpByteArray[0];
-                TxParam3[i * 2 + 1] = TmpByteArray[1];
-                TxParam4[i] = Convert.ToByte(DGV_SensorList.Rows[i].Cells[3].Value);
+                try
+                {
+                    byte[] TmpByteArray = BitConverter.GetBytes(Convert.ToUInt16(Convert.ToSingle(DGV_SensorList.Rows[i].Cells[2].Value) * 100));
+                    TxParam3[i * 2] = TmpByteArray[0];
+                    TxParam3[i * 2 + 1] = TmpByteArray[1];
+                    TxParam4[i] = Convert.ToByte(DGV_SensorList.Rows[i].Cells[3].Value);
+                }
+                catch
+                {
+                    // Only unticked rows can get here; a value that does not convert is sent as 0.
+                }
             }
             byte[] TxParam = new byte[TxParam1.Length + TxParam2.Length + TxParam3.Length + TxParam4.Length];
             Array.Copy(TxParam1, TxParam, TxParam1.Length);

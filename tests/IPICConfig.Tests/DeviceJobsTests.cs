@@ -276,6 +276,7 @@ namespace IPICConfig.Tests
                 Assert.Contains("Error: " + string.Format(Lan(b).m_Tips_ErrorStr_SensorDeviceID, 6), b.Dialogs);
                 Assert.False(b.Field<bool>("m_IsNeedCheckAck"));
                 grid.Rows[5].Cells[1].Value = false;
+                grid.Rows[6].Cells[3].Value = "abc";       // unticked rows are not checked and must not stop the write
                 Run(b, "BtnSet_SensorParam_Detail", Lan(b).m_Tips_ParamSetOK);
 
                 b.Click("BtnResetData_SensorParam_Detail");
