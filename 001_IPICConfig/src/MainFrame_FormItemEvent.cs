@@ -618,7 +618,7 @@ namespace IPICConfig
                         if (m_FWData_FWUG.m_Index_CurBlock < m_FWData_FWUG.m_Count_Block)
                         {
                             //发送下一个SendData数据包
-                            m_FWData_FWUG.m_SendTimes = 0;
+                            m_FWData_FWUG.m_SendTimes += 1;
                             m_FWData_FWUG.m_Data_CurBlock = m_FWData_FWUG.m_List_Data[(int)m_FWData_FWUG.m_Index_CurBlock];//包数据区
                             // Block size and frame length are both ushort, so a block's data must
                             // stay within 65535 bytes minus the header or the counts wrap.
