@@ -48,6 +48,9 @@ namespace DalriDor {
         private void Galralix_Destory() {
             this.m_Timer_FileSplit.Stop();
             this.m_Timer_Data2File.Stop();
+            this.StopDataSave();
+            this.m_Timer_FileSplit.Dispose();
+            this.m_Timer_Data2File.Dispose();
         }
 
         public void InitEvent() {
@@ -279,8 +282,8 @@ namespace DalriDor {
                 this.m_Timer_Data2File.Stop();
                 this.SaveDataToFile();
                 this.CloseStreamWriter();
+                this.StartDataSave();
             }
-            this.StartDataSave();
         }
         // 遍历循环缓冲区，保存数据到文件
         public void OnTimer_Data2File(object sender, EventArgs e) {
