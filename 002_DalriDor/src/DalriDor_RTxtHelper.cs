@@ -274,7 +274,7 @@ namespace DalriDor
                     // buffer size. With 2000 slots, a write to slot 1999 moves the head to 0.
                     m_Array_ComInfor[m_Index_Head_ComInfor] = onePackCOM;
 
-                    if (++m_Index_Head_ComInfor >= m_BufferSize_Max)
+                    if (++m_Index_Head_ComInfor >= m_Array_ComInfor.Length)
                     {
                         m_Index_Head_ComInfor = 0;
                     }
@@ -403,7 +403,7 @@ namespace DalriDor
 
                     m_Array_ComInfor[m_Index_Head_ComInfor] = onePackCOM;
 
-                    if (++m_Index_Head_ComInfor >= m_BufferSize_Max)
+                    if (++m_Index_Head_ComInfor >= m_Array_ComInfor.Length)
                     {
                         m_Index_Head_ComInfor = 0;
                     }
@@ -550,7 +550,7 @@ namespace DalriDor
                         {
                             // This is the wrapped case: the tail runs to the end of the array,
                             // then the loop restarts at index 0 and reads up to the head.
-                            Int32 TempM = m_BufferSize_Max;
+                            Int32 TempM = m_Array_ComInfor.Length;
                             TempStr = "";
                             TempMsgStrType = DalriDor_MsgStrType.MsgStrType_Null;
                             for (int i = m_Index_Tail_ComInfor; i < TempM; i++)
