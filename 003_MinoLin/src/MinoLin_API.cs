@@ -257,9 +257,8 @@ namespace MinoLin
             if (ArrayData.Length == 3 && ArrayOrder.Length == 3)
             {
                 bool minus = false;
-                // The sign is read from the top bit of ArrayData[0] as received, not from the byte
-                // that ArrayOrder puts first.
-                if (Convert.ToString(ArrayData[0], 2).PadLeft(8, '0').StartsWith("1"))
+                // The sign is read from the top bit of the byte that ArrayOrder puts first.
+                if (Convert.ToString(ArrayData[ArrayOrder[0]], 2).PadLeft(8, '0').StartsWith("1"))
                 {
                     minus = true;
                 }

@@ -12,6 +12,7 @@ namespace IPICConfig.Tests
         [InlineData("Int16", new byte[] { 0x12, 0x34 }, new byte[] { 1, 0 }, "13330")]
         [InlineData("UInt16", new byte[] { 0xFF, 0xFE }, new byte[] { 0, 1 }, "65534")]
         [InlineData("Int24", new byte[] { 0xFF, 0xFF, 0xFF }, new byte[] { 0, 1, 2 }, "-1")]
+        [InlineData("Int24", new byte[] { 0x01, 0x00, 0x80 }, new byte[] { 2, 1, 0 }, "-8388607")]
         [InlineData("UInt24", new byte[] { 0xFF, 0xFF, 0xFF }, new byte[] { 0, 1, 2 }, "16777215")]
         [InlineData("Int32", new byte[] { 0x80, 0, 0, 0 }, new byte[] { 0, 1, 2, 3 }, "-2147483648")]
         [InlineData("UInt32", new byte[] { 0x01, 0x02, 0x03, 0x04 }, new byte[] { 3, 2, 1, 0 }, "67305985")]
