@@ -505,7 +505,7 @@ namespace IPICConfig
             this.GpB_ConnectParam.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
             // 
             // TLP_ConnectParam
-            // Columns 0-5 are the DTU port row (MainFrame.4.cs sets their widths), 6 the hidden
+            // Columns 0-5 are the DTU port row (MainFrame.WindowEvents.cs sets their widths), 6 the hidden
             // port-parameter button, 7 the separator, 8-13 the VS port row.
             // 
             this.TLP_ConnectParam.ColumnCount = 15;

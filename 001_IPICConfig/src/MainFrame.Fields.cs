@@ -10,7 +10,7 @@ namespace IPICConfig
     public partial class MainFrame
     {
         #region 确认通道有响应的类型（常量）
-        // 0/1/2 are used as literals; AckCheckType_StatusAndRunStatus (2) is in MainFrame.10.cs.
+        // 0/1/2 are used as literals; AckCheckType_StatusAndRunStatus (2) is in MainFrame.FirmwareUpgrade.cs.
         // StatusAndRst and StatusAndRst2 also number the sensor user-command labels 10 and 11,
         // FWUG doubles as the upgrade ack timeout (ms), ReadAllParam as a short wait (ms).
         const int AckCheckType_ReadUploadStatus = 3;
