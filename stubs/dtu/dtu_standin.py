@@ -4,7 +4,7 @@
 Link 1 (--dtu, default /tmp/ipic-serial/dtu-dev): the device end of the DTU cable. It answers the binary
 protocol the program speaks: request  AA 55 01 CMD LEN16le payload CRC16/MODBUS-le,
 reply AA 55 01 CMD STATUS LEN16le payload CRC, as the program builds and parses them in
-001_IPICConfig/src/DeviceCmd_Collecter.cs and MainFrame.Receive.cs.
+IPICConfig/src/DeviceCmd_Collecter.cs and MainFrame.Receive.cs.
 Link 2 (--vs, default /tmp/ipic-serial/vs-dev): the DTU's sensor bus, wired to the program's VS port. On
 collect (0x20) it polls every enabled sensor with Modbus RTU function 03, stores a record and uploads
 <dtuName>-<yyyyMMdd-HHmmss>.csv (UTC wall time of the record's timestamp) to the FTP server of its comm

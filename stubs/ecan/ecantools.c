@@ -12,7 +12,7 @@
 #include <time.h>
 #include <errno.h>
 
-/* Layouts match the C# structs in 002_DalriDor/src/DalriDor_ECanTypes.cs (sequential, default packing). */
+/* Layouts match the C# structs in DalriDor/src/DalriDor_ECanTypes.cs (sequential, default packing). */
 typedef struct {
     unsigned int  ID;
     unsigned int  TimeStamp;
