@@ -1,7 +1,6 @@
 // The main window's designer code. Its parts InitializeComponentPart2..9 are in the
-// Dlg_Setting*.cs files; the first part (creating the controls, suspending layout and the
-// sections that no part holds) was lost and is written here, with the controls that MainFrame
-// uses and no part declares.
+// MainFrame.Designer.*.cs files; this first part creates the controls, suspends layout and holds
+// the sections that no part holds, with the controls that MainFrame uses and no part declares.
 using System.Windows.Forms;
 
 namespace IPICConfig
