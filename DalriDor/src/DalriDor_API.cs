@@ -3112,7 +3112,7 @@ namespace DalriDor
             }
             catch (Exception ex)
             {
-                m_Galralix_LastError = ex.Message.ToString();
+                m_Galralix_LastError = ex.Message;
                 return TStr;
             }
         }
@@ -3127,7 +3127,7 @@ namespace DalriDor
             }
             catch (Exception ex)
             {
-                m_Galralix_LastError = ex.Message.ToString();
+                m_Galralix_LastError = ex.Message;
                 return TStr;
             }
         }
@@ -3393,7 +3393,7 @@ namespace DalriDor
             }
             catch (Exception e)
             {
-                m_Galralix_LastError = "文件（程序）无法打开！\t\t\r\n\r\n" + e.Message.ToString();
+                m_Galralix_LastError = "文件（程序）无法打开！\t\t\r\n\r\n" + e.Message;
                 return false;
             }
         }

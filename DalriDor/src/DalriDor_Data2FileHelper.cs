@@ -68,10 +68,10 @@ namespace DalriDor {
             this.m_IsNeedFileSplit = false;
             this.m_DateTimeFormat = "[yyyy-MM-dd HH-mm-ss:fff]";
             // 30 * 60 * 1000 = 1,800,000 ms, so a new file every 30 minutes when splitting is on.
-            this.m_Interval_FileSplit = Convert.ToInt32(30 * 60 * 1000);
+            this.m_Interval_FileSplit = 30 * 60 * 1000;
             // Pending entries reach the file about every 200 ms.
             this.m_Interval_Data2File = 200;
-            this.m_BufferSize_Max = Convert.ToInt32(2000.0);
+            this.m_BufferSize_Max = 2000;
             this.m_Array_DataStr = new string[this.m_BufferSize_Max];
             this.m_Index_Head_DataStr = 0;
             this.m_Index_Tail_DataStr = 0;
@@ -259,7 +259,7 @@ namespace DalriDor {
                 // Each line reaches the file at once instead of waiting in the writer's buffer.
                 Galralix_SW.AutoFlush = true;
             } catch (Exception Ex) {
-                string Galralix_Str = "文件流初始化错误！\r\n\r\n" + Ex.Message.ToString();
+                string Galralix_Str = "文件流初始化错误！\r\n\r\n" + Ex.Message;
                 this.m_Galralix_LastError = Galralix_Str;
                 this.SendEvent_Data2FileMsgTip(Galralix_Str);
             }
@@ -269,7 +269,7 @@ namespace DalriDor {
                 this.m_SW_Data2File.Close();
                 this.m_SW_Data2File = null;
             } catch (Exception Ex) {
-                var Galralix_Str = "文件流关闭错误！\r\n\r\n" + Ex.Message.ToString();
+                var Galralix_Str = "文件流关闭错误！\r\n\r\n" + Ex.Message;
                 this.m_Galralix_LastError = Galralix_Str;
                 this.SendEvent_Data2FileMsgTip(Galralix_Str);
             }
@@ -337,7 +337,7 @@ namespace DalriDor {
                         }
                     }
                 } catch (Exception Ex) {
-                    var Galralix_Str = "文件流写入错误！\r\n\r\n" + Ex.Message.ToString();
+                    var Galralix_Str = "文件流写入错误！\r\n\r\n" + Ex.Message;
                     this.m_Galralix_LastError = Galralix_Str;
                     this.SendEvent_Data2FileMsgTip(Galralix_Str);
                 }

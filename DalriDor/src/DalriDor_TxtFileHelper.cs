@@ -220,14 +220,14 @@ namespace DalriDor
                 }
                 catch (Exception ex)
                 {
-                    m_Galralix_LastError = "文件保存出错！\r\n" + ex.Message.ToString(); ;
+                    m_Galralix_LastError = "文件保存出错！\r\n" + ex.Message;
                     return false;
                 }
 
             }
             catch (Exception ex)
             {
-                m_Galralix_LastError = "文件保存出错！\r\n" + ex.Message.ToString(); ;
+                m_Galralix_LastError = "文件保存出错！\r\n" + ex.Message;
                 return false;
             }
 
@@ -255,7 +255,7 @@ namespace DalriDor
             }
             catch (Exception ex)
             {
-                m_Galralix_LastError = ex.Message.ToString();
+                m_Galralix_LastError = ex.Message;
                 return false;
             }
 
@@ -283,7 +283,7 @@ namespace DalriDor
             catch (Exception ex)
             {
              
-                m_Galralix_LastError = ex.Message.ToString();
+                m_Galralix_LastError = ex.Message;
                 return false;
             }
 
@@ -301,7 +301,7 @@ namespace DalriDor
             }
             catch (Exception ex)
             {
-                m_Galralix_LastError = ex.Message.ToString();
+                m_Galralix_LastError = ex.Message;
                 return false;
             }
         }
@@ -318,7 +318,7 @@ namespace DalriDor
             }
             catch (Exception ex)
             {
-                m_Galralix_LastError = ex.Message.ToString();
+                m_Galralix_LastError = ex.Message;
                 return false;
             }
         }

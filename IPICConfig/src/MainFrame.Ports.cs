@@ -82,7 +82,7 @@ namespace IPICConfig
                     CbBBaudrate.Enabled = true;
                     BtnRefresh_PortNameList.Enabled = true;
                     BtnConnect.Text = m_LanParam.m_BtnConnect_ConnectParam;
-                    SaveAndShowDataStr(m_LanParam.m_Tips_SP_Connect_Fail2 + ex.Message.ToString(), DalriDor_MsgStrType.MsgStrType_Error, true);
+                    SaveAndShowDataStr(m_LanParam.m_Tips_SP_Connect_Fail2 + ex.Message, DalriDor_MsgStrType.MsgStrType_Error, true);
                     SaveAndShowDataStr("\r\n", DalriDor_MsgStrType.MsgStrType_Error, true);
                 }
             }
@@ -127,7 +127,7 @@ namespace IPICConfig
                 }
                 catch (Exception ex)
                 {
-                    SaveAndShowDataStr(m_LanParam.m_Tips_SP_DisConnect_Fail + ex.Message.ToString(), DalriDor_MsgStrType.MsgStrType_Error, true);
+                    SaveAndShowDataStr(m_LanParam.m_Tips_SP_DisConnect_Fail + ex.Message, DalriDor_MsgStrType.MsgStrType_Error, true);
                     SaveAndShowDataStr("\r\n", DalriDor_MsgStrType.MsgStrType_Error, true);
                 }
             }
@@ -422,7 +422,7 @@ namespace IPICConfig
                     CbBBaudrate_VS.Enabled = true;
                     BtnRefresh_PortNameList_VS.Enabled = true;
                     BtnConnect_VS.Text = m_LanParam.m_BtnConnect_ConnectParam;
-                    SaveAndShowDataStr(m_LanParam.m_Tips_SP_Connect_Fail2 + ex.Message.ToString(), DalriDor_MsgStrType.MsgStrType_Error, true);
+                    SaveAndShowDataStr(m_LanParam.m_Tips_SP_Connect_Fail2 + ex.Message, DalriDor_MsgStrType.MsgStrType_Error, true);
                     SaveAndShowDataStr("\r\n", DalriDor_MsgStrType.MsgStrType_Error, true);
                 }
             }
@@ -461,7 +461,7 @@ namespace IPICConfig
                 }
                 catch (Exception ex)
                 {
-                    SaveAndShowDataStr(m_LanParam.m_Tips_SP_DisConnect_Fail + ex.Message.ToString(), DalriDor_MsgStrType.MsgStrType_Error, true);
+                    SaveAndShowDataStr(m_LanParam.m_Tips_SP_DisConnect_Fail + ex.Message, DalriDor_MsgStrType.MsgStrType_Error, true);
                     SaveAndShowDataStr("\r\n", DalriDor_MsgStrType.MsgStrType_Error, true);
                 }
             }

@@ -189,7 +189,7 @@ namespace IPICConfig
             }
             catch (System.Exception ee)
             {
-                ErrorStr = "Delete SuggestData Error2~!\r\n" + ee.Message.ToString();
+                ErrorStr = "Delete SuggestData Error2~!\r\n" + ee.Message;
             }
             // This short pause lets the wait form show before it is hidden again.
             System.Threading.Thread.Sleep(15);
