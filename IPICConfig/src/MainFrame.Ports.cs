@@ -680,7 +680,7 @@ namespace IPICConfig
             uint count_Reg = Convert.ToUInt32(DataStr.Substring(8, 4), 16); //寄存器个数
             SendDataToDTU(device_Addr, function_Code, start_Reg, count_Reg);
         }
-        private void SendDataToDTU(uint DeviceID, uint FunID, uint Start_Reg, uint Conut_Reg)
+        private void SendDataToDTU(uint DeviceID, uint FunID, uint Start_Reg, uint Count_Reg)
         {
             // Closing the port stops replies from being sent and clears the pending
             // acknowledgement state.
@@ -694,7 +694,7 @@ namespace IPICConfig
             byte[] cmdSyncSend = new byte[0];
             // Only counts of 4 and 14 registers get a reply. Any other count leaves cmdSyncSend
             // empty, so nothing is sent.
-            if (Conut_Reg == 4)
+            if (Count_Reg == 4)
             {
                 // Random readings fall in [DeviceID, DeviceID + 1). Address 5, for example, gives
                 // values between 5.0 and 5.999.
@@ -721,17 +721,17 @@ namespace IPICConfig
                 // Reply length is 3 header bytes, plus two bytes per register, plus 2 checksum
                 // bytes. For 4 registers that is 3 + 8 + 2 = 13 bytes. For 14 registers it is 33
                 // bytes.
-                cmdSyncSend = new byte[Conut_Reg * 2 + 5];
+                cmdSyncSend = new byte[Count_Reg * 2 + 5];
                 cmdSyncSend[0] = Convert.ToByte(DeviceID);
                 cmdSyncSend[1] = Convert.ToByte(FunID);
-                cmdSyncSend[2] = Convert.ToByte(Conut_Reg * 2);
+                cmdSyncSend[2] = Convert.ToByte(Count_Reg * 2);
                 Array.Copy(ArrayValue_F_X, 0, cmdSyncSend, 3, 4);
                 Array.Copy(ArrayValue_F_Y, 0, cmdSyncSend, 7, 4);
                 // The checksum is written into the last two bytes. It must run after every payload
                 // byte is set.
                 cmdSyncSend = DeviceCmd_Collecter.GetByteArray_ModifyCRC(cmdSyncSend);
             }
-            else if (Conut_Reg == 14)
+            else if (Count_Reg == 14)
             {
                 double dataValue_X = DeviceID + m_Random.NextDouble();
                 double dataValue_Y = DeviceID + m_Random.NextDouble();
@@ -781,10 +781,10 @@ namespace IPICConfig
                     ArrayValue_F_S[1] = 0xa2;
                 }
 
-                cmdSyncSend = new byte[Conut_Reg * 2 + 5];
+                cmdSyncSend = new byte[Count_Reg * 2 + 5];
                 cmdSyncSend[0] = Convert.ToByte(DeviceID);
                 cmdSyncSend[1] = Convert.ToByte(FunID);
-                cmdSyncSend[2] = Convert.ToByte(Conut_Reg * 2);
+                cmdSyncSend[2] = Convert.ToByte(Count_Reg * 2);
                 Array.Copy(ArrayValue_F_X, 0, cmdSyncSend, 3, 4);
                 Array.Copy(ArrayValue_F_Y, 0, cmdSyncSend, 7, 4);
                 // The payload offsets are fixed. X goes at 3, Y at 7, the baud code at 19-20 and T
