@@ -563,9 +563,6 @@ namespace IPICConfig
             if (m_IsCmd_DM)
             {
                 SaveAndShowDataStr_DM(str, DalriDor_MsgStrType.MsgStrType_Error);
-                // ResetAckCheckParam sets m_AckCheckType to 0, so once a DM or sensor command has
-                // timed out, the FWUG and type 2 branches below never run for this tick and it
-                // ends in the final else.
                 SaveAndShowDataStr_DM("\r\n");
 
                 ResetAckCheckParam();
@@ -575,6 +572,7 @@ namespace IPICConfig
                 SaveAndShowDataStr_Sensor(str, DalriDor_MsgStrType.MsgStrType_Error);
                 SaveAndShowDataStr_Sensor("\r\n");
 
+                SetControlEnable_UserCmd_Sensor(true);
                 ResetAckCheckParam();
             }
 

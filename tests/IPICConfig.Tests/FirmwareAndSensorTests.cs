@@ -171,8 +171,15 @@ namespace IPICConfig.Tests
                 b.Click("BtnSend_UserCmd2_CmdSend_Sensor");
                 b.WaitLog(rx + "02031C0002");
 
-                // ASCII: the text goes out unframed; a 0x40 reply is still what the program waits for.
+                // The DTU does not answer a hex command: the timeout gives the 14 send buttons back.
                 b.TakeOverDevice();
+                b.ClearLog();
+                b.Click("BtnSend_UserCmd2_CmdSend_Sensor");
+                b.WaitLog(string.Format(Lan(b).m_Tips_AckType_SendFail, 5));
+                Assert.All(Enumerable.Range(1, 14), i => Assert.True(b.Field<Control>("BtnSend_UserCmd" + i + "_CmdSend_Sensor").Enabled));
+                b.DeviceClear();
+
+                // ASCII: the text goes out unframed; a 0x40 reply is still what the program waits for.
                 b.Field<UIRadioButton>("RBtn_TxFormat_ASCII_CmdSend_Sensor").Checked = true;
                 b.Field<UICheckBox>("ChKCmdAppendEnter_CmdSend_Sensor").Checked = true;
                 Type(b, "TxtUserCmd3_CmdSend_Sensor", "AT");
