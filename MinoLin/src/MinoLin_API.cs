@@ -467,14 +467,13 @@ namespace MinoLin
                 return 0;
             }
 
-            // BitConverter reads in the machine's byte order, so the copied order decides the
-            // result. On a little-endian machine ArrayData[0] becomes the least significant byte
-            // of the float.
+            // BitConverter reads in the machine's byte order (little-endian), so the bytes are
+            // copied in reverse: ArrayData[0] becomes the most significant byte, as in Int32ABCD.
             byte[] ThsArrayData = new byte[ArrayData.Length];
-            ThsArrayData[0] = ArrayData[0];
-            ThsArrayData[1] = ArrayData[1];
-            ThsArrayData[2] = ArrayData[2];
-            ThsArrayData[3] = ArrayData[3];
+            ThsArrayData[0] = ArrayData[3];
+            ThsArrayData[1] = ArrayData[2];
+            ThsArrayData[2] = ArrayData[1];
+            ThsArrayData[3] = ArrayData[0];
 
 
             float ret = System.BitConverter.ToSingle(ThsArrayData, 0);
@@ -500,10 +499,10 @@ namespace MinoLin
             // The bytes are rearranged into the order that BitConverter.ToSingle expects on this
             // machine.
             byte[] ThsArrayData = new byte[ArrayData.Length];
-            ThsArrayData[0] = ArrayData[2];
-            ThsArrayData[1] = ArrayData[3];
-            ThsArrayData[2] = ArrayData[0];
-            ThsArrayData[3] = ArrayData[1];
+            ThsArrayData[0] = ArrayData[1];
+            ThsArrayData[1] = ArrayData[0];
+            ThsArrayData[2] = ArrayData[3];
+            ThsArrayData[3] = ArrayData[2];
             float ret = System.BitConverter.ToSingle(ThsArrayData, 0);
             Result = true;
             return ret;
@@ -525,10 +524,10 @@ namespace MinoLin
             }
 
             byte[] ThsArrayData = new byte[ArrayData.Length];
-            ThsArrayData[0] = ArrayData[1];
-            ThsArrayData[1] = ArrayData[0];
-            ThsArrayData[2] = ArrayData[3];
-            ThsArrayData[3] = ArrayData[2];
+            ThsArrayData[0] = ArrayData[2];
+            ThsArrayData[1] = ArrayData[3];
+            ThsArrayData[2] = ArrayData[0];
+            ThsArrayData[3] = ArrayData[1];
             float ret = System.BitConverter.ToSingle(ThsArrayData, 0);
             Result = true;
             return ret;
@@ -550,10 +549,10 @@ namespace MinoLin
             }
 
             byte[] ThsArrayData = new byte[ArrayData.Length];
-            ThsArrayData[0] = ArrayData[3];
-            ThsArrayData[1] = ArrayData[2];
-            ThsArrayData[2] = ArrayData[1];
-            ThsArrayData[3] = ArrayData[0];
+            ThsArrayData[0] = ArrayData[0];
+            ThsArrayData[1] = ArrayData[1];
+            ThsArrayData[2] = ArrayData[2];
+            ThsArrayData[3] = ArrayData[3];
             float ret = System.BitConverter.ToSingle(ThsArrayData, 0);
             Result = true;
             return ret;
@@ -570,14 +569,13 @@ namespace MinoLin
         {
             if (ArrayData.Length == 4 && ArrayOrder.Length == 4)
             {
-                // After reordering, ThsArrayData[i] receives ArrayData[ArrayOrder[i]], and
-                // BitConverter then reads it in machine byte order. This is the opposite
-                // significance from the integer ByOrder decoders.
+                // ArrayData[ArrayOrder[0]] goes to the most significant byte, as in the integer
+                // ByOrder decoders; BitConverter reads in machine byte order (little-endian).
                 byte[] ThsArrayData = new byte[ArrayData.Length];
-                ThsArrayData[0] = ArrayData[ArrayOrder[0]];
-                ThsArrayData[1] = ArrayData[ArrayOrder[1]];
-                ThsArrayData[2] = ArrayData[ArrayOrder[2]];
-                ThsArrayData[3] = ArrayData[ArrayOrder[3]];
+                ThsArrayData[3] = ArrayData[ArrayOrder[0]];
+                ThsArrayData[2] = ArrayData[ArrayOrder[1]];
+                ThsArrayData[1] = ArrayData[ArrayOrder[2]];
+                ThsArrayData[0] = ArrayData[ArrayOrder[3]];
                 float ret = System.BitConverter.ToSingle(ThsArrayData, 0);
                 Result = true;
                 return ret;
@@ -603,14 +601,14 @@ namespace MinoLin
             if (ArrayData.Length == 8 && ArrayOrder.Length == 8)
             {
                 byte[] ThsArrayData = new byte[ArrayData.Length];
-                ThsArrayData[0] = ArrayData[ArrayOrder[0]];
-                ThsArrayData[1] = ArrayData[ArrayOrder[1]];
-                ThsArrayData[2] = ArrayData[ArrayOrder[2]];
-                ThsArrayData[3] = ArrayData[ArrayOrder[3]];
-                ThsArrayData[4] = ArrayData[ArrayOrder[4]];
-                ThsArrayData[5] = ArrayData[ArrayOrder[5]];
-                ThsArrayData[6] = ArrayData[ArrayOrder[6]];
-                ThsArrayData[7] = ArrayData[ArrayOrder[7]];
+                ThsArrayData[7] = ArrayData[ArrayOrder[0]];
+                ThsArrayData[6] = ArrayData[ArrayOrder[1]];
+                ThsArrayData[5] = ArrayData[ArrayOrder[2]];
+                ThsArrayData[4] = ArrayData[ArrayOrder[3]];
+                ThsArrayData[3] = ArrayData[ArrayOrder[4]];
+                ThsArrayData[2] = ArrayData[ArrayOrder[5]];
+                ThsArrayData[1] = ArrayData[ArrayOrder[6]];
+                ThsArrayData[0] = ArrayData[ArrayOrder[7]];
                 double ret = System.BitConverter.ToDouble(ThsArrayData, 0);
                 Result = true;
                 return ret;

@@ -18,12 +18,25 @@ namespace IPICConfig.Tests
         [InlineData("UInt32", new byte[] { 0x01, 0x02, 0x03, 0x04 }, new byte[] { 3, 2, 1, 0 }, "67305985")]
         [InlineData("Int64", new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF }, new byte[] { 0, 1, 2, 3, 4, 5, 6, 7 }, "-1")]
         [InlineData("UInt64", new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF }, new byte[] { 0, 1, 2, 3, 4, 5, 6, 7 }, "18446744073709551615")]
+        [InlineData("Float", new byte[] { 0x3F, 0x80, 0, 0 }, new byte[] { 0, 1, 2, 3 }, "1")]
+        [InlineData("Double", new byte[] { 0x3F, 0xF0, 0, 0, 0, 0, 0, 0 }, new byte[] { 0, 1, 2, 3, 4, 5, 6, 7 }, "1")]
         public void GetData_ReadsNumberByOrderAndSign(string method, byte[] data, byte[] order, string expected)
         {
             int bits = 0; bool ok = false;
             object v = MinoLin_API.GetGalralix_Data(method, data, order, ref bits, ref ok);
             Assert.True(ok);
             Assert.Equal(expected, System.Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        // The float readers take the byte order by the same letters as the Int32 readers: A is the most significant byte.
+        [Fact]
+        public void FloatReaders_OrderLikeInt32()
+        {
+            bool ok = false;
+            Assert.Equal(1f, MinoLin_API.GetGalralix_FloatABCD(new byte[] { 0x3F, 0x80, 0, 0 }, ref ok));
+            Assert.Equal(1f, MinoLin_API.GetGalralix_FloatCDAB(new byte[] { 0, 0, 0x3F, 0x80 }, ref ok));
+            Assert.Equal(1f, MinoLin_API.GetGalralix_FloatBADC(new byte[] { 0x80, 0x3F, 0, 0 }, ref ok));
+            Assert.Equal(1f, MinoLin_API.GetGalralix_FloatDCBA(new byte[] { 0, 0, 0x80, 0x3F }, ref ok));
         }
 
         [Fact]
